@@ -1,0 +1,38 @@
+namespace TSystemInterface {
+    public partial class EvvotroSystem : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        /// <summary>
+        /// Each event here signals that the matching asynchronous call has finished, and each has
+        /// its own handler type. A field-like event with no subscribers holds null, so any code
+        /// that raises one must check for that first.
+        /// </summary>
+        public event EvvoTro_ApplyForExistCompletedEventHandler EvvoTro_ApplyForExistCompleted;
+        /// <summary>
+        /// This event's name starts with EvvoTro_ rather than EvvoTro_, so a search on the EvvoTro_
+        /// prefix will not find it.
+        /// </summary>
+        public event EvvoTro_OfflineTrainingMaxCountCompletedEventHandler EvvoTro_OfflineTrainingMaxCountCompleted;
+        public event EvvoTro_ApplyForAddCompletedEventHandler EvvoTro_ApplyForAddCompleted;
+        public event EvvoTro_LecturerListByTrainIdCompletedEventHandler EvvoTro_LecturerListByTrainIdCompleted;
+        public event EvvoTro_OfflineTrainingListByTypeIdCompletedEventHandler EvvoTro_OfflineTrainingListByTypeIdCompleted;
+        public event EvvoTro_OfflineTrainingByIdCompletedEventHandler EvvoTro_OfflineTrainingByIdCompleted;
+        public event EvvoTro_OnlineCoursesListByTypeIdCompletedEventHandler EvvoTro_OnlineCoursesListByTypeIdCompleted;
+        public event EvvoTro_OnlineCoursesByIdCompletedEventHandler EvvoTro_OnlineCoursesByIdCompleted;
+        public event EvvoTro_UseSetCompletedEventHandler EvvoTro_UseSetCompleted;
+        public event EvvoTro_UseSetListCompletedEventHandler EvvoTro_UseSetListCompleted;
+        public event EvvoTro_NewsListCompletedEventHandler EvvoTro_NewsListCompleted;
+        public event EvvoTro_HelpCenterListCompletedEventHandler EvvoTro_HelpCenterListCompleted;
+        public event EvvoTro_NewsByIdCompletedEventHandler EvvoTro_NewsByIdCompleted;
+        public event EvvoTro_CheckInfoListCompletedEventHandler EvvoTro_CheckInfoListCompleted;
+        public event EvvoTro_CheckInfoListOrderByStatusCompletedEventHandler EvvoTro_CheckInfoListOrderByStatusCompleted;
+        public event EvvoTro_CheckInfoDelListCompletedEventHandler EvvoTro_CheckInfoDelListCompleted;
+        public event EvvoTro_CheckInfoAddListCompletedEventHandler EvvoTro_CheckInfoAddListCompleted;
+        public event EvvoTro_VersionNumberCompletedEventHandler EvvoTro_VersionNumberCompleted;
+        public event EvvoTro_InfoStatusByfbbIdCompletedEventHandler EvvoTro_InfoStatusByfbbIdCompleted;
+        public event EvvoTro_ColourListCompletedEventHandler EvvoTro_ColourListCompleted;
+        public event EvvoTro_IndustryListCompletedEventHandler EvvoTro_IndustryListCompleted;
+        public event EvvoTro_VarietyListCompletedEventHandler EvvoTro_VarietyListCompleted;
+        public event EvvoTro_WebTemplateListCompletedEventHandler EvvoTro_WebTemplateListCompleted;
+        public event EvvoTro_WebSiteAddCompletedEventHandler EvvoTro_WebSiteAddCompleted;
+        public event EvvoTro_WebSiteLoadCompletedEventHandler EvvoTro_WebSiteLoadCompleted;
+    }
+}
