@@ -1,0 +1,22 @@
+// Stand-in for CefSharp's engine entry point (the browser engine is not rebuilt here).
+namespace CefSharp
+{
+    /// <summary>
+    /// Engine life cycle.
+    /// </summary>
+    public static class Cef
+    {
+        /// <summary>
+        /// True once Shutdown has run.
+        /// </summary>
+        public static bool IsShutdown { get; private set; }
+
+        /// <summary>
+        /// Ends the engine; the stand-in has nothing to release.
+        /// </summary>
+        public static void Shutdown()
+        {
+            IsShutdown = true;
+        }
+    }
+}
