@@ -8,6 +8,60 @@ namespace TSystemInterface {
     
     public partial class EvvotroSystem : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
+        private EvvoTro_WebSiteExistCompletedEventHandler at;
+        
+        private EvvoTro_InfoStatusUpdateCompletedEventHandler au;
+        
+        private EvvoTro_VersionNewCompletedEventHandler av;
+        
+        private EvvoTro_FtpServerNewCompletedEventHandler aw;
+        
+        private EvvoTro_ExitsCDKeyCompletedEventHandler ax;
+        
+        private EvvoTro_CDKeyUpdateCompletedEventHandler ay;
+        
+        private SendEmailCompletedEventHandler az;
+        
+        private GetMediaNewsListByPageCompletedEventHandler ba;
+        
+        private MediaNewsEditCompletedEventHandler bb;
+        
+        private MediaNewsGetIdCompletedEventHandler bc;
+        
+        private MediaNewsDelCompletedEventHandler bd;
+        
+        private GetMediaListCompletedEventHandler be;
+        
+        private GetMediaTypeCompletedEventHandler bf;
+        
+        private GetPriceListCompletedEventHandler bg;
+        
+        private BaiDuKnowGetIdCompletedEventHandler bh;
+        
+        private GetBaiDuKnowListByPageCompletedEventHandler bi;
+        
+        private BaiDuKnowEditCompletedEventHandler bj;
+        
+        private BaiDuKnowDelCompletedEventHandler bk;
+        
+        private GetSystemInfoCompletedEventHandler bl;
+        
+        private GetSeoOriginalCompletedEventHandler bm;
+        
+        private Seo_KeywordPriceCompletedEventHandler bn;
+        
+        private Seo_KeywordAccuracyCompletedEventHandler bo;
+        
+        private Seo_KeywordRecommendIndexCompletedEventHandler bp;
+        
+        private Seo_KeywordDifficultyCompletedEventHandler bq;
+        
+        private Seo_KeywordPageCompletedEventHandler br;
+        
+        private Seo_User_Target_DefualtCompletedEventHandler bs;
+        
+        private Seo_KeywordSaveCompletedEventHandler bt;
+        
         /// <remarks/>
         public event EvvoTro_WebSiteExistCompletedEventHandler EvvoTro_WebSiteExistCompleted {
             // Add and remove must name the same storage. If either one pointed elsewhere, removing
@@ -175,6 +229,87 @@ namespace TSystemInterface {
             remove { bt -= value; }
         }
     }
+    
+    /// <remarks/>
+    public delegate void EvvoTro_WebSiteExistCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void EvvoTro_InfoStatusUpdateCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void EvvoTro_VersionNewCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void EvvoTro_FtpServerNewCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void EvvoTro_ExitsCDKeyCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void EvvoTro_CDKeyUpdateCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void SendEmailCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void GetMediaNewsListByPageCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void MediaNewsEditCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void MediaNewsGetIdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void MediaNewsDelCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void GetMediaListCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void GetMediaTypeCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void GetPriceListCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void BaiDuKnowGetIdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void GetBaiDuKnowListByPageCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void BaiDuKnowEditCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void BaiDuKnowDelCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void GetSystemInfoCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void GetSeoOriginalCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void Seo_KeywordPriceCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void Seo_KeywordAccuracyCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void Seo_KeywordRecommendIndexCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void Seo_KeywordDifficultyCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void Seo_KeywordPageCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void Seo_User_Target_DefualtCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    public delegate void Seo_KeywordSaveCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
 }
 
 #pragma warning restore 1591

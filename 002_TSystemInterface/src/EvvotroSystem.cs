@@ -35,4 +35,34 @@ namespace TSystemInterface {
         public event EvvoTro_WebSiteAddCompletedEventHandler EvvoTro_WebSiteAddCompleted;
         public event EvvoTro_WebSiteLoadCompletedEventHandler EvvoTro_WebSiteLoadCompleted;
     }
+    
+    /// <summary>
+    /// Handler types of the events above. Their operations are not in this library, so each
+    /// hands over the plain completion arguments.
+    /// </summary>
+    public delegate void EvvoTro_ApplyForExistCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_OfflineTrainingMaxCountCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_ApplyForAddCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_LecturerListByTrainIdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_OfflineTrainingListByTypeIdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_OfflineTrainingByIdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_OnlineCoursesListByTypeIdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_OnlineCoursesByIdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_UseSetCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_UseSetListCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_NewsListCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_HelpCenterListCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_NewsByIdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_CheckInfoListCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_CheckInfoListOrderByStatusCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_CheckInfoDelListCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_CheckInfoAddListCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_VersionNumberCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_InfoStatusByfbbIdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_ColourListCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_IndustryListCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_VarietyListCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_WebTemplateListCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_WebSiteAddCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void EvvoTro_WebSiteLoadCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
 }

@@ -10,7 +10,70 @@ namespace TSystemInterface {
     using System.Data;
     
     
+    /// <remarks/>
+    [System.Web.Services.WebServiceBindingAttribute(Name="EvvotroSystemSoap", Namespace="http://tempuri.org/")]
     public partial class EvvotroSystem : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        private System.Threading.SendOrPostCallback SEO_DomainPKOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback SEO_DomainSaveOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback SEO_DomainLoadOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback SEO_DomainLoadByDomainOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback Seo_DomainAddOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback Seo_DomainListOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback Seo_DomainDelOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback Seo_BaiduExposureItemSaveOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback Seo_BaiduExposureItemGetTimeOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback Seo_BaiduExposureItemQueryOperationCompleted;
+        
+        /// <remarks/>
+        public EvvotroSystem() {
+            string urlSetting = System.Configuration.ConfigurationManager.AppSettings["TSystemInterface.EvvotroSystem"];
+            if ((urlSetting != null)) {
+                this.Url = urlSetting;
+            }
+            else {
+                this.Url = "http://localhost/EvvotroSystem.asmx";
+            }
+        }
+        
+        /// <remarks/>
+        public event SEO_DomainPKCompletedEventHandler SEO_DomainPKCompleted;
+        
+        /// <remarks/>
+        public event SEO_DomainSaveCompletedEventHandler SEO_DomainSaveCompleted;
+        
+        /// <remarks/>
+        public event SEO_DomainLoadCompletedEventHandler SEO_DomainLoadCompleted;
+        
+        /// <remarks/>
+        public event SEO_DomainLoadByDomainCompletedEventHandler SEO_DomainLoadByDomainCompleted;
+        
+        /// <remarks/>
+        public event Seo_DomainAddCompletedEventHandler Seo_DomainAddCompleted;
+        
+        /// <remarks/>
+        public event Seo_DomainListCompletedEventHandler Seo_DomainListCompleted;
+        
+        /// <remarks/>
+        public event Seo_DomainDelCompletedEventHandler Seo_DomainDelCompleted;
+        
+        /// <remarks/>
+        public event Seo_BaiduExposureItemSaveCompletedEventHandler Seo_BaiduExposureItemSaveCompleted;
+        
+        /// <remarks/>
+        public event Seo_BaiduExposureItemGetTimeCompletedEventHandler Seo_BaiduExposureItemGetTimeCompleted;
+        
+        /// <remarks/>
+        public event Seo_BaiduExposureItemQueryCompletedEventHandler Seo_BaiduExposureItemQueryCompleted;
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SEO_DomainPK", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -151,6 +214,45 @@ namespace TSystemInterface {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.SEO_DomainLoadCompleted(this, new SEO_DomainLoadCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SEO_DomainLoadByDomain", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public SEO_Domain SEO_DomainLoadByDomain(string domain, string secretkey, out int status) {
+            object[] results = this.Invoke("SEO_DomainLoadByDomain", new object[] {
+                        domain,
+                        secretkey});
+            status = ((int)(results[1]));
+            return ((SEO_Domain)(results[0]));
+        }
+        
+        /// <remarks/>
+        public System.IAsyncResult BeginSEO_DomainLoadByDomain(string domain, string secretkey, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("SEO_DomainLoadByDomain", new object[] {
+                        domain,
+                        secretkey}, callback, asyncState);
+        }
+        
+        /// <remarks/>
+        public SEO_Domain EndSEO_DomainLoadByDomain(System.IAsyncResult asyncResult, out int status) {
+            object[] results = this.EndInvoke(asyncResult);
+            status = ((int)(results[1]));
+            return ((SEO_Domain)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void SEO_DomainLoadByDomainAsync(string domain, string secretkey) {
+            this.SEO_DomainLoadByDomainAsync(domain, secretkey, null);
+        }
+        
+        /// <remarks/>
+        public void SEO_DomainLoadByDomainAsync(string domain, string secretkey, object userState) {
+            if ((this.SEO_DomainLoadByDomainOperationCompleted == null)) {
+                this.SEO_DomainLoadByDomainOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSEO_DomainLoadByDomainOperationCompleted);
+            }
+            this.InvokeAsync("SEO_DomainLoadByDomain", new object[] {
+                        domain,
+                        secretkey}, this.SEO_DomainLoadByDomainOperationCompleted, userState);
         }
         
         private void OnSEO_DomainLoadByDomainOperationCompleted(object arg) {
@@ -1115,6 +1217,314 @@ namespace TSystemInterface {
             }
             set {
                 this.lastTimeField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void SEO_DomainPKCompletedEventHandler(object sender, SEO_DomainPKCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class SEO_DomainPKCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SEO_DomainPKCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public SEO_Domain[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((SEO_Domain[])(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public int status {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[1]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void SEO_DomainSaveCompletedEventHandler(object sender, SEO_DomainSaveCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class SEO_DomainSaveCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SEO_DomainSaveCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public bool Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((bool)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public int status {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[1]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void SEO_DomainLoadCompletedEventHandler(object sender, SEO_DomainLoadCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class SEO_DomainLoadCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SEO_DomainLoadCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public SEO_Domain Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((SEO_Domain)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public int status {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[1]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void SEO_DomainLoadByDomainCompletedEventHandler(object sender, SEO_DomainLoadByDomainCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class SEO_DomainLoadByDomainCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SEO_DomainLoadByDomainCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public SEO_Domain Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((SEO_Domain)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public int status {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[1]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void Seo_DomainAddCompletedEventHandler(object sender, Seo_DomainAddCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class Seo_DomainAddCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal Seo_DomainAddCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public bool Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((bool)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public int status {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[1]));
+            }
+        }
+        
+        /// <remarks/>
+        public string msg {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void Seo_DomainListCompletedEventHandler(object sender, Seo_DomainListCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class Seo_DomainListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal Seo_DomainListCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public System.Data.DataSet Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataSet)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public int status {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[1]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void Seo_DomainDelCompletedEventHandler(object sender, Seo_DomainDelCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class Seo_DomainDelCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal Seo_DomainDelCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public bool Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((bool)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public int status {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[1]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void Seo_BaiduExposureItemSaveCompletedEventHandler(object sender, Seo_BaiduExposureItemSaveCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class Seo_BaiduExposureItemSaveCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal Seo_BaiduExposureItemSaveCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public bool Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((bool)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public string Mess {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void Seo_BaiduExposureItemGetTimeCompletedEventHandler(object sender, Seo_BaiduExposureItemGetTimeCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class Seo_BaiduExposureItemGetTimeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal Seo_BaiduExposureItemGetTimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public string Mess {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    public delegate void Seo_BaiduExposureItemQueryCompletedEventHandler(object sender, Seo_BaiduExposureItemQueryCompletedEventArgs e);
+    
+    /// <remarks/>
+    public partial class Seo_BaiduExposureItemQueryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal Seo_BaiduExposureItemQueryCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public System.Data.DataTable Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataTable)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public string Mess {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[1]));
             }
         }
     }
