@@ -15,7 +15,6 @@ using EvvoTro.Client.UI.CefWindow;
 using EvvoTro.Client.UI.Tool;
 using System.Windows.Navigation;
 using CefSharp.Wpf;
-using Microsoft.Practices.Prism;
 
 #endregion
 
