@@ -289,7 +289,7 @@ namespace EvvoTro.Client.UI.PublicControl
         /// <param name="e"></param>
         private void btnLogin_Click(object sender, RoutedEventArgs e)
         {
-            CommonTool.OpenWindow(Window.GetWindow(this), true, "Login");
+            OpenWindow(Window.GetWindow(this), true, "Login");
         }
         /// <summary>
         /// 隐藏
