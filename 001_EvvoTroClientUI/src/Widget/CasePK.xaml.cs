@@ -10,11 +10,9 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Net.Http;
 using System.Threading;
-using EvvoTro.Client.Tool;
 using EvvoTro.Client.Gather;
 using EvvoTro.Client.UI.Tool;
 using EvvoTro.Client.UI.PublicControl;
-using WPFExample;
 using System.Web;
 using System.Configuration;
 
@@ -227,7 +225,7 @@ namespace EvvoTro.Client.UI.Widget
                         Keyword keyword = new Keyword();
                         keyword.Index = item;
                         keyword.PID = k;
-                        keyword.Name = siteKeyword[i].Name;
+                        keyword.Name = siteKeyword[i].Title;
                         keyword.PC = (new string[] { string.Empty, "百度", "好搜", "搜狗" })[k];
                         list.Add(keyword);
                         item++;
