@@ -99,5 +99,17 @@ namespace EvvoTro.Tests
             DataTable found = (await done.Task).Result;
             Assert.Equal("http://www.exp.com/a", Assert.Single(found.Rows.Cast<DataRow>())["Link"]);
         }
+    
+        [Fact]
+        public async Task CompletedEventCarriesTheFailureAndResultRethrowsIt()
+        {
+            service.Url = "http://127.0.0.1:1/EvvotroSystem.asmx";
+            TaskCompletionSource<Seo_DomainAddCompletedEventArgs> done = new TaskCompletionSource<Seo_DomainAddCompletedEventArgs>();
+            service.Seo_DomainAddCompleted += (s, e) => done.SetResult(e);
+            service.Seo_DomainAddAsync("www.down.com", 8, Key);
+            Seo_DomainAddCompletedEventArgs args = await done.Task;
+            Assert.NotNull(args.Error);
+            Assert.Throws<System.Reflection.TargetInvocationException>(() => args.status);
+        }
     }
 }
