@@ -8,7 +8,6 @@ namespace EvvoTro.Client.UI
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Threading;
-    using CefSharp.Wpf;
     using EvvoTro.Client.UI.PublicControl;
     using EvvoTro.Client.UI.Tool;
     using Newtonsoft.Json.Linq;
@@ -139,10 +138,7 @@ namespace EvvoTro.Client.UI
             Frame frame = window.FindName("Frame_Main") as Frame;
             if (frame != null && frame.Content == null)
             {
-                ChromiumWebBrowser webContent = new ChromiumWebBrowser();
-                frame.Content = webContent;
-                webContent.Address = AppDomain.CurrentDomain.BaseDirectory + "/html/" + CommonTool.ClientChooseTheme().folder + "/banner.htm";
-                webContent.RegisterJsObject("CefJS", new CefWindow.PublicJSControl(), true);
+                ((Head)window.FindName("Head")).UpdateHtml(window);
             }
         }
 

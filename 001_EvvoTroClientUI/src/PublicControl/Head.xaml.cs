@@ -222,7 +222,7 @@ namespace EvvoTro.Client.UI.PublicControl
         /// <summary>
         /// 切换Html url
         /// </summary>
-        private void UpdateHtml(Window window)
+        internal void UpdateHtml(Window window)
         {
             // A new browser replaces the frame content on each call, so the banner loads from the
             // current theme folder.
