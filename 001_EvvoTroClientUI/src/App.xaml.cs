@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
 using EvvoTro.Client.UI.NotifyIconWindow;
@@ -24,6 +25,7 @@ namespace EvvoTro.Client.UI
                 ContextMenuStrip = menu,
                 Visible = true
             };
+            CommonTool.notifyIcon.DoubleClick += (s, a) => ShowMainWindow();
             CommonTool.LoginOut();
         }
 
@@ -40,6 +42,20 @@ namespace EvvoTro.Client.UI
             }
             CommonTool.winCheckSysConfig = new CheckSysConfig { WindowStartupLocation = WindowStartupLocation.CenterScreen };
             CommonTool.winCheckSysConfig.Show();
+        }
+
+        /// <summary>
+        /// 托盘双击：显示并激活打开的主窗口（完整或精简，关闭时只是隐藏）；都没有时不做什么
+        /// </summary>
+        private void ShowMainWindow()
+        {
+            Window main = Windows.OfType<Window>().FirstOrDefault(w => w is MainWindow || w is MinMainWindow);
+            if (main != null)
+            {
+                main.Show();
+                main.WindowState = WindowState.Normal;
+                main.Activate();
+            }
         }
 
         /// <summary>
