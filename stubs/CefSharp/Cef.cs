@@ -7,16 +7,10 @@ namespace CefSharp
     public static class Cef
     {
         /// <summary>
-        /// True once Shutdown has run.
-        /// </summary>
-        public static bool IsShutdown { get; private set; }
-
-        /// <summary>
         /// Ends the engine; the stand-in has nothing to release.
         /// </summary>
         public static void Shutdown()
         {
-            IsShutdown = true;
         }
     }
 }
