@@ -34,6 +34,7 @@ namespace EvvoTro.Client.UI.Widget
         List<KeywordModel> target_keyword = new List<KeywordModel>();
         List<AlibiModel> target_alibi = new List<AlibiModel>();
         JObject result_json = null;
+        Thread load_thread;
 
         public int userid { get; set; }
 
@@ -64,6 +65,7 @@ namespace EvvoTro.Client.UI.Widget
             }
             btnStart.IsEnabled = false;
             complete_count = 0;
+            score = 100;
             ParameterizedThreadStart parameterizedThreadStart = new ParameterizedThreadStart(CheckWebSiteGrade);
             Thread thread = new Thread(parameterizedThreadStart);
             thread.Start();
@@ -92,8 +94,8 @@ namespace EvvoTro.Client.UI.Widget
             else
                 userid = (window as Multiwindow).userid;
             ParameterizedThreadStart parameterizedThreadStart = new ParameterizedThreadStart(LoadTargetCase);
-            Thread thread = new Thread(parameterizedThreadStart);
-            thread.Start();
+            load_thread = new Thread(parameterizedThreadStart);
+            load_thread.Start();
 
             DG_Alibi.AddHandler(MouseWheelEvent, new MouseWheelEventHandler(DataGrid_MouseWheel), true);
             DG_List.AddHandler(MouseWheelEvent, new MouseWheelEventHandler(DataGrid_MouseWheel), true);
@@ -125,8 +127,12 @@ namespace EvvoTro.Client.UI.Widget
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MainGd.Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    CommonTool.WriteError(GetType().FullName, "LoadTargetCase", App.Current.MainWindow, ex, true);
+                }));
             }
         }
 
@@ -138,6 +144,7 @@ namespace EvvoTro.Client.UI.Widget
         private double score = 100;
         private void CheckWebSiteGrade(object obj)
         {
+            load_thread.Join();
             try
             {
                 bool flag = WidgetTool.CheckExitsUserDomain(Url);
@@ -176,14 +183,14 @@ namespace EvvoTro.Client.UI.Widget
                 MainGd.Dispatcher.BeginInvoke(new Action(() =>
                 {
                     DG_List.ItemsSource = pk_list;
-                    tb_target_website.Content = "目标网站得分：" + result_json["target_grade"]["website"].ToString();
+                    tb_target_website.Content = "目标网站得分：" + result_json?["target_grade"]?["website"]?.ToString();
                     tb_contrast_website.Content = "您的网站得分：" + score;
                 }));
                 SetIsEnabled();
             }
             catch
             {
-
+                SetIsEnabled();
             }
         }
 
@@ -200,6 +207,7 @@ namespace EvvoTro.Client.UI.Widget
 
         private void CheckKeyword(object obj)
         {
+            load_thread.Join();
             try
             {
                 List<Keyword> list = new List<Keyword>();
@@ -260,7 +268,7 @@ namespace EvvoTro.Client.UI.Widget
                 target_grade *= 5;
 
                 double compare_grade = 20;
-                double temp2 = list.Where(m => (m.Raking != "") && (m.Raking != null)).Count() * 0.5;
+                double temp2 = list.Where(m => m.Raking != "暂无排名").Count() * 0.5;
                 if (temp2 < compare_grade)
                     compare_grade = temp2;
                 compare_grade *= 5;
@@ -275,133 +283,149 @@ namespace EvvoTro.Client.UI.Widget
             }
             catch
             {
-
+                SetIsEnabled();
             }
         }
 
         private void CheckExposure(object obj)
         {
-            string quoted = string.Format("\"{0}\"", target_companyname);
-            string url = "https://www.baidu.com/s?wd=description:" + HttpUtility.UrlEncode(quoted, Encoding.GetEncoding("utf-8")).ToUpper();
-            string text = Seo.BaiduPaoguang(url).Replace("个", "");
-
-            quoted = string.Format("\"{0}\"", CompanyName);
-            url = "https://www.baidu.com/s?wd=description:" + HttpUtility.UrlEncode(quoted, Encoding.GetEncoding("utf-8")).ToUpper();
-            string text2 = Seo.BaiduPaoguang(url).Replace("个", "");
-
-            int target_grade = GetCaseExposureGrade(text);
-            int compare_grade = GetCaseExposureGrade(text2);
-            List<CasePKModel> pk_list = new List<CasePKModel>();
-            CasePKModel model = new CasePKModel();
-            model.Title = "曝光量";
-            model.TargetResult = text;
-            model.ContrastResult = text2;
-            pk_list.Add(model);
-
-            MainGd.Dispatcher.BeginInvoke(new Action(() =>
+            load_thread.Join();
+            try
             {
-                DG_Exposure.ItemsSource = pk_list;
-                tb_target_exposure.Content = "目标网站得分：" + target_grade;
-                tb_contrast_exposure.Content = "您的网站得分：" + compare_grade;
-            }));
-            SetIsEnabled();
+                string quoted = string.Format("\"{0}\"", target_companyname);
+                string url = "https://www.baidu.com/s?wd=description:" + HttpUtility.UrlEncode(quoted, Encoding.GetEncoding("utf-8")).ToUpper();
+                string text = Seo.BaiduPaoguang(url).Replace("个", "");
+
+                quoted = string.Format("\"{0}\"", CompanyName);
+                url = "https://www.baidu.com/s?wd=description:" + HttpUtility.UrlEncode(quoted, Encoding.GetEncoding("utf-8")).ToUpper();
+                string text2 = Seo.BaiduPaoguang(url).Replace("个", "");
+
+                int target_grade = GetCaseExposureGrade(text);
+                int compare_grade = GetCaseExposureGrade(text2);
+                List<CasePKModel> pk_list = new List<CasePKModel>();
+                CasePKModel model = new CasePKModel();
+                model.Title = "曝光量";
+                model.TargetResult = text;
+                model.ContrastResult = text2;
+                pk_list.Add(model);
+
+                MainGd.Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    DG_Exposure.ItemsSource = pk_list;
+                    tb_target_exposure.Content = "目标网站得分：" + target_grade;
+                    tb_contrast_exposure.Content = "您的网站得分：" + compare_grade;
+                }));
+                SetIsEnabled();
+            }
+            catch
+            {
+                SetIsEnabled();
+            }
         }
 
         private void CheckAbili(object obj)
         {
-            string json = WidgetTool.HttpClientGet(ConfigurationManager.AppSettings["Domain"], "api/Widget/GetHonourable");
-            List<BaiduExposureItem> baiduexposureitem2 = Seo.CompanyAlibiBaidu(CompanyName);
-            List<EvvoTro_Honourable> honourablelist = JsonConvert.DeserializeObject<List<EvvoTro_Honourable>>(json);
-            int target_grade = 0;
-            var fine_list = (from a in baiduexposureitem2
-                             from b in honourablelist
-                             where (a.Link.Contains(b.WebSite))
-                             select new { a, b }).Select(a => new
-                             {
-                                 a.a.Type,
-                                 a.a.Index,
-                                 a.a.Link,
-                                 a.a.Title,
-                                 Level = a.b.Level,
-                                 LevelStar = WidgetTool.GetStar(a.b.Level, ref target_grade),
-                                 TypeName = a.b.TypeName
-                             }).ToList();
-
-            List<CasePKModel> pk_list = new List<CasePKModel>();
-
-            foreach (BaiduExposureItem item in baiduexposureitem2)
+            load_thread.Join();
+            try
             {
-                if (fine_list.Where(i => i.Index == item.Index && i.Type == item.Type).Count() == 0)
+                string json = WidgetTool.HttpClientGet(ConfigurationManager.AppSettings["Domain"], "api/Widget/GetHonourable");
+                List<BaiduExposureItem> baiduexposureitem2 = Seo.CompanyAlibiBaidu(CompanyName);
+                List<EvvoTro_Honourable> honourablelist = JsonConvert.DeserializeObject<List<EvvoTro_Honourable>>(json);
+                int target_grade = 0;
+                var fine_list = (from a in baiduexposureitem2
+                                 from b in honourablelist
+                                 where (a.Link.Contains(b.WebSite))
+                                 select new { a, b }).Select(a => new
+                                 {
+                                     a.a.Type,
+                                     a.a.Index,
+                                     a.a.Link,
+                                     a.a.Title,
+                                     Level = a.b.Level,
+                                     LevelStar = WidgetTool.GetStar(a.b.Level, ref target_grade),
+                                     TypeName = a.b.TypeName
+                                 }).ToList();
+
+                List<CasePKModel> pk_list = new List<CasePKModel>();
+
+                foreach (BaiduExposureItem item in baiduexposureitem2)
                 {
-                    item.Link = string.IsNullOrEmpty(item.Link) ? this.Url : item.Link;
-                    item.Title = string.IsNullOrEmpty(item.Title) ? this.CompanyName : item.Title;
-                    string link_substr = item.Link.IndexOf('.') > -1 ? item.Link.Substring(item.Link.IndexOf('.') + 1) : item.Link;
-                    List<EvvoTro_Honourable> list3 = honourablelist.Where(i => i.WebSite.Contains(link_substr)).ToList();
-                    if (list3.Count() > 0)
+                    if (fine_list.Where(i => i.Index == item.Index && i.Type == item.Type).Count() == 0)
                     {
-                        EvvoTro_Honourable evvotro_Honourable = list3.First();
-                        var temp = new
+                        item.Link = string.IsNullOrEmpty(item.Link) ? this.Url : item.Link;
+                        item.Title = string.IsNullOrEmpty(item.Title) ? this.CompanyName : item.Title;
+                        string link_substr = item.Link.IndexOf('.') > -1 ? item.Link.Substring(item.Link.IndexOf('.') + 1) : item.Link;
+                        List<EvvoTro_Honourable> list3 = honourablelist.Where(i => i.WebSite.Contains(link_substr)).ToList();
+                        if (list3.Count() > 0)
                         {
-                            item.Type,
-                            item.Index,
-                            item.Link,
-                            item.Title,
-                            Level = evvotro_Honourable.Level,
-                            LevelStar = WidgetTool.GetStar(evvotro_Honourable.Level, ref target_grade),
-                            TypeName = evvotro_Honourable.TypeName
-                        };
-                        fine_list.Add(temp);
-                        target_grade += temp.LevelStar;
-                    }
-                    else
-                    {
-                        var temp = new
+                            EvvoTro_Honourable evvotro_Honourable = list3.First();
+                            var temp = new
+                            {
+                                item.Type,
+                                item.Index,
+                                item.Link,
+                                item.Title,
+                                Level = evvotro_Honourable.Level,
+                                LevelStar = WidgetTool.GetStar(evvotro_Honourable.Level, ref target_grade),
+                                TypeName = evvotro_Honourable.TypeName
+                            };
+                            fine_list.Add(temp);
+                            target_grade += temp.LevelStar;
+                        }
+                        else
                         {
-                            item.Type,
-                            item.Index,
-                            item.Link,
-                            item.Title,
-                            Level = (item.Link.Contains(this.Url) ? "五星" : "0"),
-                            LevelStar = (item.Link.Contains(this.Url) ? 5 : 0),
-                            TypeName = (item.Link.Contains(this.Url) ? "官网" : "其他")
-                        };
-                        fine_list.Add(temp);
-                        target_grade += temp.LevelStar;
+                            var temp = new
+                            {
+                                item.Type,
+                                item.Index,
+                                item.Link,
+                                item.Title,
+                                Level = (item.Link.Contains(this.Url) ? "五星" : "0"),
+                                LevelStar = (item.Link.Contains(this.Url) ? 5 : 0),
+                                TypeName = (item.Link.Contains(this.Url) ? "官网" : "其他")
+                            };
+                            fine_list.Add(temp);
+                            target_grade += temp.LevelStar;
+                        }
                     }
                 }
+
+                foreach (var item in fine_list.OrderBy(item => item.Index))
+                {
+                    CasePKModel model = new CasePKModel();
+                    model.Title = item.Index.ToString();
+                    if (target_alibi.Where(i => i.WebSite == item.Index.ToString()).Count() > 0)
+                        model.TargetResult = target_alibi.Where(i => i.WebSite == item.Index.ToString()).First().TypeName;
+                    else
+                        model.TargetResult = "未知";
+                    model.ContrastResult = item.TypeName;
+                    pk_list.Add(model);
+                }
+
+                int compare_grade = 20;
+                if (target_grade < compare_grade)
+                    compare_grade = target_grade;
+
+                if (fine_list.Where(i => i.TypeName == "官网").Count() == 0)
+                    compare_grade -= 5;
+                if (fine_list.Where(i => i.TypeName == "百度百科").Count() == 0)
+                    compare_grade -= 5;
+
+                compare_grade = compare_grade < 0 ? 0 : compare_grade;
+                compare_grade *= 5;
+
+                MainGd.Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    DG_Alibi.ItemsSource = pk_list;
+                    tb_target_alibi.Content = "目标网站得分：" + result_json?["target_grade"]?["alibi"]?.ToString();
+                    tb_contrast_alibi.Content = "您的网站得分：" + compare_grade;
+                }));
+                SetIsEnabled();
             }
-
-            foreach (var item in fine_list.OrderBy(item => item.Index))
+            catch
             {
-                CasePKModel model = new CasePKModel();
-                model.Title = item.Index.ToString();
-                if (target_alibi.Where(i => i.WebSite == item.Index.ToString()).Count() > 0)
-                    model.TargetResult = target_alibi.Where(i => i.WebSite == item.Index.ToString()).First().TypeName;
-                else
-                    model.TargetResult = "未知";
-                model.ContrastResult = item.TypeName;
-                pk_list.Add(model);
+                SetIsEnabled();
             }
-
-            int compare_grade = 20;
-            if (target_grade < compare_grade)
-                compare_grade = target_grade;
-
-            if (fine_list.Where(i => i.TypeName == "官网").Count() == 0)
-                compare_grade -= 5;
-            if (fine_list.Where(i => i.TypeName == "百度百科").Count() == 0)
-                compare_grade -= 5;
-
-            compare_grade = compare_grade < 0 ? 0 : compare_grade;
-            compare_grade *= 5;
-
-            MainGd.Dispatcher.BeginInvoke(new Action(() =>
-            {
-                DG_Alibi.ItemsSource = pk_list;
-                tb_target_alibi.Content = "目标网站得分：" + result_json["target_grade"]["alibi"].ToString();
-                tb_contrast_alibi.Content = "您的网站得分：" + compare_grade;
-            }));
-            SetIsEnabled();
         }
 
         /// <summary>
