@@ -235,6 +235,7 @@ namespace EvvoTro.Client.UI
         {
             double right = PART_HorizontalScrollBar.HorizontalOffset + item_width;
             PART_HorizontalScrollBar.ScrollToHorizontalOffset(right);
+            PART_HorizontalScrollBar.UpdateLayout();
             if (IsHorizontalScrollBarAtButtom() == true) Button_Right.IsEnabled = false;
             Button_Left.IsEnabled = true;
         }
@@ -267,15 +268,15 @@ namespace EvvoTro.Client.UI
         /// <returns>bool</returns>
         private bool IsHorizontalScrollBarAtButtom()
         {
-            // The end test uses exact equality. An offset of 0 always counts as not at the end,
-            // even if everything fits in view.
+            // The end test allows half a unit of rounding. An offset of 0 always counts as not at
+            // the end, even if everything fits in view.
             bool flag = false;
             double left = PART_HorizontalScrollBar.HorizontalOffset;
             double viewport = PART_HorizontalScrollBar.ViewportWidth;
             double all = PART_HorizontalScrollBar.ExtentWidth;
             if (left != 0)
             {
-                if ((left + viewport) == all)
+                if ((left + viewport) >= all - 0.5)
                 {
                     flag = true;
                 }
@@ -511,6 +512,7 @@ namespace EvvoTro.Client.UI
                     win2.Show();
                 }
                 TabControlList.Items.Remove(tabItem);
+                ((tabItem.Content as Frame).Content as ChromiumWebBrowser)?.Dispose();
             }
             if (TabControlList.Items.Count == 0) this.Close();
         }
@@ -570,7 +572,7 @@ namespace EvvoTro.Client.UI
             {
                 clienturl = CommonTool.GetDSPUrl();
             }
-            else if (tag.ToLower().IndexOf("http://") > -1)
+            else if (tag.ToLower().IndexOf("http://") > -1 || tag.ToLower().IndexOf("https://") > -1)
             {
                 clienturl = tag;
             }
