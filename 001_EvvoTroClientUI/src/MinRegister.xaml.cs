@@ -78,10 +78,10 @@ namespace EvvoTro.Client.UI
                 double height = SystemInformation.WorkingArea.Height;
                 login.WindowStartupLocation = WindowStartupLocation.Manual;
                 // Places a new login window 100 units in from the right edge of the working area
-                // and centres it vertically. Both area sizes are divided by the DPI factor, but
-                // the window width is multiplied by it. For example, width 1920, factor 1.25 and
-                // login width 400 give 1536 - 500 - 100 = 936.
-                login.Left = width / CommonTool.getDpi() - login.Width * CommonTool.getDpi() - 100;
+                // and centres it vertically. Both area sizes are divided by the DPI factor, since
+                // the window size is already in device-independent units. For example, width
+                // 1920, factor 1.25 and login width 400 give 1536 - 400 - 100 = 1036.
+                login.Left = width / CommonTool.getDpi() - login.Width - 100;
                 login.Top = (height / CommonTool.getDpi() - login.Height) / 2; ;
 
             }

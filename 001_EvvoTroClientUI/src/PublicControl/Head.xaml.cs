@@ -119,8 +119,8 @@ namespace EvvoTro.Client.UI.PublicControl
                     mainWin.WindowStartupLocation = WindowStartupLocation.Manual;
                     // Docks the compact main window near the right edge, 100 units in, and centres
                     // it vertically.
-                    mainWin.Left = WorkingAreawidth / CommonTool.getDpi() - mainWin.Width * CommonTool.getDpi() - 100;
-                    mainWin.Top = (WorkingAreaheight / CommonTool.getDpi() - mainWin.Height * CommonTool.getDpi()) / 2;
+                    mainWin.Left = WorkingAreawidth / CommonTool.getDpi() - mainWin.Width - 100;
+                    mainWin.Top = (WorkingAreaheight / CommonTool.getDpi() - mainWin.Height) / 2;
                     Application.Current.MainWindow = mainWin;
                 }
             }
@@ -225,8 +225,9 @@ namespace EvvoTro.Client.UI.PublicControl
         internal void UpdateHtml(Window window)
         {
             // A new browser replaces the frame content on each call, so the banner loads from the
-            // current theme folder.
+            // current theme folder. The browser it replaces is disposed.
             ChromiumWebBrowser webContent = new ChromiumWebBrowser();
+            ((window.FindName("Frame_Main") as Frame).Content as ChromiumWebBrowser)?.Dispose();
             (window.FindName("Frame_Main") as Frame).Content = webContent;
             webContent.Address = AppDomain.CurrentDomain.BaseDirectory + "/html/" + Tool.CommonTool.ClientChooseTheme().folder + "/banner.htm";
             // Exposes the public JS object to the page as CefJS.
