@@ -207,7 +207,7 @@ namespace EvvoTro.Client.UI.CefWindow
                 {
                     keywords = keywords.Remove(keywords.LastIndexOf("|"));
                 }
-                return JsonConvert.SerializeObject(keywords.Split('|'));
+                return JsonConvert.SerializeObject(keywords.Length == 0 ? new string[0] : keywords.Split('|'));
             }
         }
 
@@ -472,7 +472,14 @@ namespace EvvoTro.Client.UI.CefWindow
 
         public void alertTrayActive()
         {
-            CommonTool.alertTray.Activate();
+            Application.Current.Dispatcher.Invoke(new Action(
+            () =>
+            {
+                if (CommonTool.alertTray != null)
+                {
+                    CommonTool.alertTray.Activate();
+                }
+            }));
         }
 
         public void setKeyType(int keytype)

@@ -184,12 +184,13 @@ namespace EvvoTro.Client.UI.Widget
         {
 
             // Groups 2 and 3 add their rows through Dispatcher.BeginInvoke, so the rows are not in
-            // result_list yet when InitItems returns. The sleep gives the UI thread time to add
-            // them. Without it, the loop below could find no rows for the group.
+            // result_list yet when InitItems returns. After the sleep, an empty call at the same
+            // priority waits until the UI thread has added them, so the loop below finds them all.
             if (type > 1)
             {
                 InitItems(type);
                 System.Threading.Thread.Sleep(3500);
+                this.Dispatcher.Invoke(new Action(() => { }), System.Windows.Threading.DispatcherPriority.Normal);
             }
             foreach (var model in result_list.Where(i => i.Type == type))
             {
