@@ -103,7 +103,8 @@ namespace EvvoTro.Tests
             Assert.DoesNotContain(list, i => i.Key.StartsWith("360"));
             Assert.Equal(26, list.Count);
             double score = 100;
-            string[] failed = list.Where(i => !(bool)JObject.Parse(GradeTool.GetSeoItem(types[i.Key], i, ref score))["result"]).Select(i => i.Key).ToArray();
+            // the home page's load time depends on the machine; its rule is checked in the case below
+            string[] failed = list.Where(i => i.Key != "网页打开速度" && !(bool)JObject.Parse(GradeTool.GetSeoItem(types[i.Key], i, ref score))["result"]).Select(i => i.Key).ToArray();
             Assert.Equal("目录层级,伪静态,alt标签,是否有iframe,标题长度,描述长度,sitemap页面,搜狗收录数量,搜狗反链数量,过期时间", string.Join(",", failed));
             Assert.Equal(63.5, score);
         }
@@ -115,7 +116,8 @@ namespace EvvoTro.Tests
             Assert.Equal("{\"result\":false,\"alter\":\"无法检测\"}", GradeTool.GetSeoItem(3, new KeyValuePair<string, string>("编码格式", null), ref score));
             Assert.Equal("{\"result\":true,\"alter\":\"合格\"}", GradeTool.GetSeoItem(1, new KeyValuePair<string, string>("h标签", "3"), ref score, true));
             Assert.Equal("{\"result\":false,\"alter\":\"0，偏低\"}", GradeTool.GetSeoItem(2, new KeyValuePair<string, string>("百度权重", "0"), ref score, true));
-            Assert.Equal(94.5, score);
+            Assert.Equal("{\"result\":false,\"alter\":\"3.50秒，建议3秒以内\"}", GradeTool.GetSeoItem(3, new KeyValuePair<string, string>("网页打开速度", "3.50"), ref score));
+            Assert.Equal(92, score);
         }
 
         [Fact]
