@@ -8,66 +8,66 @@ namespace TSystemInterface {
     
     public partial class EvvotroSystem : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private EvvoTro_WebSiteExistCompletedEventHandler at;
+        private EvvoTro_WebSiteExistCompletedEventHandler evvoTro_WebSiteExistCompletedField;
         
-        private EvvoTro_InfoStatusUpdateCompletedEventHandler au;
+        private EvvoTro_InfoStatusUpdateCompletedEventHandler evvoTro_InfoStatusUpdateCompletedField;
         
-        private EvvoTro_VersionNewCompletedEventHandler av;
+        private EvvoTro_VersionNewCompletedEventHandler evvoTro_VersionNewCompletedField;
         
-        private EvvoTro_FtpServerNewCompletedEventHandler aw;
+        private EvvoTro_FtpServerNewCompletedEventHandler evvoTro_FtpServerNewCompletedField;
         
-        private EvvoTro_ExitsCDKeyCompletedEventHandler ax;
+        private EvvoTro_ExitsCDKeyCompletedEventHandler evvoTro_ExitsCDKeyCompletedField;
         
-        private EvvoTro_CDKeyUpdateCompletedEventHandler ay;
+        private EvvoTro_CDKeyUpdateCompletedEventHandler evvoTro_CDKeyUpdateCompletedField;
         
-        private SendEmailCompletedEventHandler az;
+        private SendEmailCompletedEventHandler sendEmailCompletedField;
         
-        private GetMediaNewsListByPageCompletedEventHandler ba;
+        private GetMediaNewsListByPageCompletedEventHandler getMediaNewsListByPageCompletedField;
         
-        private MediaNewsEditCompletedEventHandler bb;
+        private MediaNewsEditCompletedEventHandler mediaNewsEditCompletedField;
         
-        private MediaNewsGetIdCompletedEventHandler bc;
+        private MediaNewsGetIdCompletedEventHandler mediaNewsGetIdCompletedField;
         
-        private MediaNewsDelCompletedEventHandler bd;
+        private MediaNewsDelCompletedEventHandler mediaNewsDelCompletedField;
         
-        private GetMediaListCompletedEventHandler be;
+        private GetMediaListCompletedEventHandler getMediaListCompletedField;
         
-        private GetMediaTypeCompletedEventHandler bf;
+        private GetMediaTypeCompletedEventHandler getMediaTypeCompletedField;
         
-        private GetPriceListCompletedEventHandler bg;
+        private GetPriceListCompletedEventHandler getPriceListCompletedField;
         
-        private BaiDuKnowGetIdCompletedEventHandler bh;
+        private BaiDuKnowGetIdCompletedEventHandler baiDuKnowGetIdCompletedField;
         
-        private GetBaiDuKnowListByPageCompletedEventHandler bi;
+        private GetBaiDuKnowListByPageCompletedEventHandler getBaiDuKnowListByPageCompletedField;
         
-        private BaiDuKnowEditCompletedEventHandler bj;
+        private BaiDuKnowEditCompletedEventHandler baiDuKnowEditCompletedField;
         
-        private BaiDuKnowDelCompletedEventHandler bk;
+        private BaiDuKnowDelCompletedEventHandler baiDuKnowDelCompletedField;
         
-        private GetSystemInfoCompletedEventHandler bl;
+        private GetSystemInfoCompletedEventHandler getSystemInfoCompletedField;
         
-        private GetSeoOriginalCompletedEventHandler bm;
+        private GetSeoOriginalCompletedEventHandler getSeoOriginalCompletedField;
         
-        private Seo_KeywordPriceCompletedEventHandler bn;
+        private Seo_KeywordPriceCompletedEventHandler seo_KeywordPriceCompletedField;
         
-        private Seo_KeywordAccuracyCompletedEventHandler bo;
+        private Seo_KeywordAccuracyCompletedEventHandler seo_KeywordAccuracyCompletedField;
         
-        private Seo_KeywordRecommendIndexCompletedEventHandler bp;
+        private Seo_KeywordRecommendIndexCompletedEventHandler seo_KeywordRecommendIndexCompletedField;
         
-        private Seo_KeywordDifficultyCompletedEventHandler bq;
+        private Seo_KeywordDifficultyCompletedEventHandler seo_KeywordDifficultyCompletedField;
         
-        private Seo_KeywordPageCompletedEventHandler br;
+        private Seo_KeywordPageCompletedEventHandler seo_KeywordPageCompletedField;
         
-        private Seo_User_Target_DefualtCompletedEventHandler bs;
+        private Seo_User_Target_DefualtCompletedEventHandler seo_User_Target_DefualtCompletedField;
         
-        private Seo_KeywordSaveCompletedEventHandler bt;
+        private Seo_KeywordSaveCompletedEventHandler seo_KeywordSaveCompletedField;
         
         /// <remarks/>
         public event EvvoTro_WebSiteExistCompletedEventHandler EvvoTro_WebSiteExistCompleted {
             // Add and remove must name the same storage. If either one pointed elsewhere, removing
             // a handler would quietly leave it subscribed. Every event below keeps this pairing.
-            add { at += value; }
-            remove { at -= value; }
+            add { evvoTro_WebSiteExistCompletedField += value; }
+            remove { evvoTro_WebSiteExistCompletedField -= value; }
         }
         
         /// <remarks/>
@@ -75,158 +75,158 @@ namespace TSystemInterface {
             // Each event has its own storage, so a handler added here is never called when another
             // operation completes. If two events shared one store, each result would reach both
             // sets of handlers.
-            add { au += value; }
-            remove { au -= value; }
+            add { evvoTro_InfoStatusUpdateCompletedField += value; }
+            remove { evvoTro_InfoStatusUpdateCompletedField -= value; }
         }
         
         /// <remarks/>
         public event EvvoTro_VersionNewCompletedEventHandler EvvoTro_VersionNewCompleted {
-            add { av += value; }
-            remove { av -= value; }
+            add { evvoTro_VersionNewCompletedField += value; }
+            remove { evvoTro_VersionNewCompletedField -= value; }
         }
         
         /// <remarks/>
         public event EvvoTro_FtpServerNewCompletedEventHandler EvvoTro_FtpServerNewCompleted {
-            add { aw += value; }
-            remove { aw -= value; }
+            add { evvoTro_FtpServerNewCompletedField += value; }
+            remove { evvoTro_FtpServerNewCompletedField -= value; }
         }
         
         /// <remarks/>
         public event EvvoTro_ExitsCDKeyCompletedEventHandler EvvoTro_ExitsCDKeyCompleted {
-            add { ax += value; }
-            remove { ax -= value; }
+            add { evvoTro_ExitsCDKeyCompletedField += value; }
+            remove { evvoTro_ExitsCDKeyCompletedField -= value; }
         }
         
         /// <remarks/>
         public event EvvoTro_CDKeyUpdateCompletedEventHandler EvvoTro_CDKeyUpdateCompleted {
-            add { ay += value; }
-            remove { ay -= value; }
+            add { evvoTro_CDKeyUpdateCompletedField += value; }
+            remove { evvoTro_CDKeyUpdateCompletedField -= value; }
         }
         
         /// <remarks/>
         public event SendEmailCompletedEventHandler SendEmailCompleted {
-            add { az += value; }
-            remove { az -= value; }
+            add { sendEmailCompletedField += value; }
+            remove { sendEmailCompletedField -= value; }
         }
         
         /// <remarks/>
         public event GetMediaNewsListByPageCompletedEventHandler GetMediaNewsListByPageCompleted {
-            add { ba += value; }
-            remove { ba -= value; }
+            add { getMediaNewsListByPageCompletedField += value; }
+            remove { getMediaNewsListByPageCompletedField -= value; }
         }
         
         /// <remarks/>
         public event MediaNewsEditCompletedEventHandler MediaNewsEditCompleted {
-            add { bb += value; }
-            remove { bb -= value; }
+            add { mediaNewsEditCompletedField += value; }
+            remove { mediaNewsEditCompletedField -= value; }
         }
         
         /// <remarks/>
         public event MediaNewsGetIdCompletedEventHandler MediaNewsGetIdCompleted {
-            add { bc += value; }
-            remove { bc -= value; }
+            add { mediaNewsGetIdCompletedField += value; }
+            remove { mediaNewsGetIdCompletedField -= value; }
         }
         
         /// <remarks/>
         public event MediaNewsDelCompletedEventHandler MediaNewsDelCompleted {
-            add { bd += value; }
-            remove { bd -= value; }
+            add { mediaNewsDelCompletedField += value; }
+            remove { mediaNewsDelCompletedField -= value; }
         }
         
         /// <remarks/>
         public event GetMediaListCompletedEventHandler GetMediaListCompleted {
-            add { be += value; }
-            remove { be -= value; }
+            add { getMediaListCompletedField += value; }
+            remove { getMediaListCompletedField -= value; }
         }
         
         /// <remarks/>
         public event GetMediaTypeCompletedEventHandler GetMediaTypeCompleted {
-            add { bf += value; }
-            remove { bf -= value; }
+            add { getMediaTypeCompletedField += value; }
+            remove { getMediaTypeCompletedField -= value; }
         }
         
         /// <remarks/>
         public event GetPriceListCompletedEventHandler GetPriceListCompleted {
-            add { bg += value; }
-            remove { bg -= value; }
+            add { getPriceListCompletedField += value; }
+            remove { getPriceListCompletedField -= value; }
         }
         
         /// <remarks/>
         public event BaiDuKnowGetIdCompletedEventHandler BaiDuKnowGetIdCompleted {
-            add { bh += value; }
-            remove { bh -= value; }
+            add { baiDuKnowGetIdCompletedField += value; }
+            remove { baiDuKnowGetIdCompletedField -= value; }
         }
         
         /// <remarks/>
         public event GetBaiDuKnowListByPageCompletedEventHandler GetBaiDuKnowListByPageCompleted {
-            add { bi += value; }
-            remove { bi -= value; }
+            add { getBaiDuKnowListByPageCompletedField += value; }
+            remove { getBaiDuKnowListByPageCompletedField -= value; }
         }
         
         /// <remarks/>
         public event BaiDuKnowEditCompletedEventHandler BaiDuKnowEditCompleted {
-            add { bj += value; }
-            remove { bj -= value; }
+            add { baiDuKnowEditCompletedField += value; }
+            remove { baiDuKnowEditCompletedField -= value; }
         }
         
         /// <remarks/>
         public event BaiDuKnowDelCompletedEventHandler BaiDuKnowDelCompleted {
-            add { bk += value; }
-            remove { bk -= value; }
+            add { baiDuKnowDelCompletedField += value; }
+            remove { baiDuKnowDelCompletedField -= value; }
         }
         
         /// <remarks/>
         public event GetSystemInfoCompletedEventHandler GetSystemInfoCompleted {
-            add { bl += value; }
-            remove { bl -= value; }
+            add { getSystemInfoCompletedField += value; }
+            remove { getSystemInfoCompletedField -= value; }
         }
         
         /// <remarks/>
         public event GetSeoOriginalCompletedEventHandler GetSeoOriginalCompleted {
-            add { bm += value; }
-            remove { bm -= value; }
+            add { getSeoOriginalCompletedField += value; }
+            remove { getSeoOriginalCompletedField -= value; }
         }
         
         /// <remarks/>
         public event Seo_KeywordPriceCompletedEventHandler Seo_KeywordPriceCompleted {
-            add { bn += value; }
-            remove { bn -= value; }
+            add { seo_KeywordPriceCompletedField += value; }
+            remove { seo_KeywordPriceCompletedField -= value; }
         }
         
         /// <remarks/>
         public event Seo_KeywordAccuracyCompletedEventHandler Seo_KeywordAccuracyCompleted {
-            add { bo += value; }
-            remove { bo -= value; }
+            add { seo_KeywordAccuracyCompletedField += value; }
+            remove { seo_KeywordAccuracyCompletedField -= value; }
         }
         
         /// <remarks/>
         public event Seo_KeywordRecommendIndexCompletedEventHandler Seo_KeywordRecommendIndexCompleted {
-            add { bp += value; }
-            remove { bp -= value; }
+            add { seo_KeywordRecommendIndexCompletedField += value; }
+            remove { seo_KeywordRecommendIndexCompletedField -= value; }
         }
         
         /// <remarks/>
         public event Seo_KeywordDifficultyCompletedEventHandler Seo_KeywordDifficultyCompleted {
-            add { bq += value; }
-            remove { bq -= value; }
+            add { seo_KeywordDifficultyCompletedField += value; }
+            remove { seo_KeywordDifficultyCompletedField -= value; }
         }
         
         /// <remarks/>
         public event Seo_KeywordPageCompletedEventHandler Seo_KeywordPageCompleted {
-            add { br += value; }
-            remove { br -= value; }
+            add { seo_KeywordPageCompletedField += value; }
+            remove { seo_KeywordPageCompletedField -= value; }
         }
         
         /// <remarks/>
         public event Seo_User_Target_DefualtCompletedEventHandler Seo_User_Target_DefualtCompleted {
-            add { bs += value; }
-            remove { bs -= value; }
+            add { seo_User_Target_DefualtCompletedField += value; }
+            remove { seo_User_Target_DefualtCompletedField -= value; }
         }
         
         /// <remarks/>
         public event Seo_KeywordSaveCompletedEventHandler Seo_KeywordSaveCompleted {
-            add { bt += value; }
-            remove { bt -= value; }
+            add { seo_KeywordSaveCompletedField += value; }
+            remove { seo_KeywordSaveCompletedField -= value; }
         }
     }
     

@@ -6,10 +6,6 @@ namespace TSystemInterface {
         /// that raises one must check for that first.
         /// </summary>
         public event EvvoTro_ApplyForExistCompletedEventHandler EvvoTro_ApplyForExistCompleted;
-        /// <summary>
-        /// This event's name starts with EvvoTro_ rather than EvvoTro_, so a search on the EvvoTro_
-        /// prefix will not find it.
-        /// </summary>
         public event EvvoTro_OfflineTrainingMaxCountCompletedEventHandler EvvoTro_OfflineTrainingMaxCountCompleted;
         public event EvvoTro_ApplyForAddCompletedEventHandler EvvoTro_ApplyForAddCompleted;
         public event EvvoTro_LecturerListByTrainIdCompletedEventHandler EvvoTro_LecturerListByTrainIdCompleted;
