@@ -141,14 +141,14 @@ namespace EvvoTro.Client.Gather
 
         /// <summary>
         /// 按项目的规则判断测得的值，返回JSON {"result": 是否通过, "alter": 显示的文字}；没有值时为“无法检测”。
-        /// 不通过的项目从score中扣去其分组的分值；flag（T云用户的网站）时第1组算作通过
+        /// 不通过的项目从score中扣去其分组的分值；isUserDomain（T云用户的网站）时第1组算作通过
         /// </summary>
-        public static string GetSeoItem(int type, KeyValuePair<string, string> item, ref double score, bool flag = false)
+        public static string GetSeoItem(int type, KeyValuePair<string, string> item, ref double score, bool isUserDomain = false)
         {
             string value = item.Value ?? string.Empty;
             string alter = "无法检测";
             bool result = value.Length > 0 && Rule(item.Key, value, out alter);
-            if (!result && type == 1 && flag)
+            if (!result && type == 1 && isUserDomain)
             {
                 result = true;
                 alter = "合格";

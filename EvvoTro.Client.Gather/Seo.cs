@@ -90,12 +90,12 @@ namespace EvvoTro.Client.Gather
         /// </summary>
         public static List<BaiduExposureItem> CompanyAlibiBaidu(string name)
         {
-            return Results(Search(1, name)).Select((i, n) => new BaiduExposureItem
+            return Results(Search(1, name)).Select((result, index) => new BaiduExposureItem
             {
-                Index = n + 1,
-                Type = i[2].Contains("data-tuiguang") ? "推广" : "自然",
-                Link = i[0],
-                Title = i[1]
+                Index = index + 1,
+                Type = result[2].Contains("data-tuiguang") ? "推广" : "自然",
+                Link = result[0],
+                Title = result[1]
             }).ToList();
         }
     }

@@ -23,8 +23,8 @@ namespace TSystemInterface.Example
                 bool added = service.Seo_DomainAdd(url, userId, key, out status, out msg);
                 Console.WriteLine("Seo_DomainAdd {0}: {1}, status {2} {3}", url, added, status, msg);
             }
-            DataSet list = service.Seo_DomainList(userId, key, out status);
-            foreach (DataRow row in list.Tables[0].Rows)
+            DataSet domains = service.Seo_DomainList(userId, key, out status);
+            foreach (DataRow row in domains.Tables[0].Rows)
             {
                 Console.WriteLine("Seo_DomainList: {0} {1}", row["ID"], row["Domain"]);
             }

@@ -85,8 +85,8 @@ app.MapPost("/Widget/ExitsUserDomain", async (HttpRequest req) =>
     string url = (await req.ReadFormAsync())["url"].ToString();
     lock (store)
     {
-        var owner = store.Domains.FirstOrDefault(x => Store.Norm(x.Domain.Domain) == Store.Norm(url));
-        string? company = owner.Domain == null ? null : store.Users.FirstOrDefault(x => x.UserID == owner.Owner)?.CompanyName ?? "";
+        var entry = store.Domains.FirstOrDefault(x => Store.Norm(x.Domain.Domain) == Store.Norm(url));
+        string? company = entry.Domain == null ? null : store.Users.FirstOrDefault(x => x.UserID == entry.Owner)?.CompanyName ?? "";
         return Results.Json(new { success = company != null, custXiongZhangHao = company ?? "" });
     }
 });
