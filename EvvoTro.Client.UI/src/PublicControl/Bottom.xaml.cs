@@ -30,7 +30,7 @@ namespace EvvoTro.Client.UI.PublicControl
         /// Shared by all five menu buttons; the Tag text must parse as an integer or Convert
         /// throws.
         /// </summary>
-        private void btnMenu1_Click_1(object sender, RoutedEventArgs e)
+        private void btnMenu_Click(object sender, RoutedEventArgs e)
         {
             ChooseID = Convert.ToInt32((sender as Button).Tag.ToString());
             MainWindow mainWindow = Window.GetWindow(this) as MainWindow;

@@ -95,8 +95,8 @@ namespace EvvoTro.Client.UI.PublicControl
                     Type t = window.GetType();
                     System.Reflection.Assembly assembly = t.Assembly;
                     // CreateInstance needs the full type name and looks only in the current
-                    // window's assembly; an unknown name yields null and the cast or Show call
-                    // then fails into the catch.
+                    // window's assembly; an unknown name yields null and the Show call then
+                    // fails into the catch.
                     if (isNamespace) winName = t.Namespace + "." + winName;
                     mainWin = (EvvoTroWindow)assembly.CreateInstance(winName);
                     //需要刷新主题
@@ -297,7 +297,7 @@ namespace EvvoTro.Client.UI.PublicControl
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnMain_Click(object sender, RoutedEventArgs e)
+        private void btnMin_Click(object sender, RoutedEventArgs e)
         {
             Window.GetWindow(this).WindowState = WindowState.Minimized;
         }

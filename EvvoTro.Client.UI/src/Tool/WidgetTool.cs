@@ -78,8 +78,8 @@ namespace EvvoTro.Client.UI.Tool
         /// </summary>
         public static bool CheckExitsUserDomain(string url)
         {
-            var tokenObj = HttpClientPost_GetJObject(ConfigurationManager.AppSettings["Domain"], "Widget/ExitsUserDomain", new Dictionary<string, string> { { "url", url } });
-            return (tokenObj != null && tokenObj["success"] != null && bool.Parse(tokenObj["success"].ToString()))
+            var response = HttpClientPost_GetJObject(ConfigurationManager.AppSettings["Domain"], "Widget/ExitsUserDomain", new Dictionary<string, string> { { "url", url } });
+            return (response != null && response["success"] != null && bool.Parse(response["success"].ToString()))
                 || url.IndexOf("vendor-one.example") > -1 || url.IndexOf("vendor-two.example") > -1;
         }
 

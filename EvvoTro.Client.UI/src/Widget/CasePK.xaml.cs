@@ -28,7 +28,7 @@ namespace EvvoTro.Client.UI.Widget
         string Keywords = "样例";
         string target_url = string.Empty;
         string target_companyname = string.Empty;
-        string website = ConfigurationManager.AppSettings["Domain"];
+        string domain = ConfigurationManager.AppSettings["Domain"];
         int complete_count = 0;
         List<SeoGradeModel> target_seograde = new List<SeoGradeModel>();
         List<KeywordModel> target_keyword = new List<KeywordModel>();
@@ -66,21 +66,10 @@ namespace EvvoTro.Client.UI.Widget
             btnStart.IsEnabled = false;
             complete_count = 0;
             score = 100;
-            ParameterizedThreadStart parameterizedThreadStart = new ParameterizedThreadStart(CheckWebSiteGrade);
-            Thread thread = new Thread(parameterizedThreadStart);
-            thread.Start();
-
-            ParameterizedThreadStart parameterizedThreadStart2 = new ParameterizedThreadStart(CheckKeyword);
-            Thread thread2 = new Thread(parameterizedThreadStart2);
-            thread2.Start();
-
-            ParameterizedThreadStart parameterizedThreadStart3 = new ParameterizedThreadStart(CheckAbili);
-            Thread thread3 = new Thread(parameterizedThreadStart3);
-            thread3.Start();
-
-            ParameterizedThreadStart parameterizedThreadStart4 = new ParameterizedThreadStart(CheckExposure);
-            Thread thread4 = new Thread(parameterizedThreadStart4);
-            thread4.Start();
+            new Thread(CheckWebSiteGrade).Start();
+            new Thread(CheckKeyword).Start();
+            new Thread(CheckAlibi).Start();
+            new Thread(CheckExposure).Start();
         }
 
         private void Page_Loaded_1(object sender, RoutedEventArgs e)
@@ -93,8 +82,7 @@ namespace EvvoTro.Client.UI.Widget
                 userid = (window as Window1).userid;
             else
                 userid = (window as Multiwindow).userid;
-            ParameterizedThreadStart parameterizedThreadStart = new ParameterizedThreadStart(LoadTargetCase);
-            load_thread = new Thread(parameterizedThreadStart);
+            load_thread = new Thread(LoadTargetCase);
             load_thread.Start();
 
             DG_Alibi.AddHandler(MouseWheelEvent, new MouseWheelEventHandler(DataGrid_MouseWheel), true);
@@ -109,7 +97,7 @@ namespace EvvoTro.Client.UI.Widget
             string uriPath = string.Format("/Port/LoadCasePK?userid={0}&secretkey={1}", userid, secretkey);
             try
             {
-                string resultstr = WidgetTool.HttpClientGet(website, uriPath);
+                string resultstr = WidgetTool.HttpClientGet(domain, uriPath);
                 if (!string.IsNullOrEmpty(resultstr))
                 {
                     result_json = JObject.Parse(resultstr);//得到返回的总得分结果
@@ -147,7 +135,7 @@ namespace EvvoTro.Client.UI.Widget
             load_thread.Join();
             try
             {
-                bool flag = WidgetTool.CheckExitsUserDomain(Url);
+                bool isUserDomain = WidgetTool.CheckExitsUserDomain(Url);
                 List<SeoGradeModel> seoGrade = GradeTool.CompanySeoGradeItemInit();
                 List<KeyValuePair<string, string>> list = GradeTool.CompanySeoGradeResult(Url, "");
                 list.AddRange(WidgetTool.LoadBeian(Url));
@@ -157,8 +145,7 @@ namespace EvvoTro.Client.UI.Widget
                     CasePKModel model;
                     if (list.Where(x => x.Key == item.Title).Count() > 0)
                     {
-                        string seoItem = GradeTool.GetSeoItem(item.Type, list.Where(x => x.Key == item.Title).First(), ref score, flag);
-                        JObject result = JObject.Parse(seoItem);
+                        JObject result = JObject.Parse(GradeTool.GetSeoItem(item.Type, list.Where(x => x.Key == item.Title).First(), ref score, isUserDomain));
                         item.Result = result["alter"].ToString();
                         bool b = bool.Parse(result["result"].ToString());
                         if (item.Result == "无法检测")
@@ -212,31 +199,31 @@ namespace EvvoTro.Client.UI.Widget
             {
                 List<Keyword> list = new List<Keyword>();
                 List<Keyword> siteKeyword = Seo.SiteKeyword(Url);
-                string[] strs = this.Keywords.Replace("，", ",").Split(',');
-                for (int j = 0; j < strs.Length; j++)
+                string[] titles = this.Keywords.Replace("，", ",").Split(',');
+                for (int j = 0; j < titles.Length; j++)
                 {
-                    string str = strs[j];
-                    if ( ( siteKeyword.Where(i => i.Title == str).Count() > 0 ) || ( string.IsNullOrWhiteSpace(str) ) )
+                    string title = titles[j];
+                    if ( ( siteKeyword.Where(i => i.Title == title).Count() > 0 ) || ( string.IsNullOrWhiteSpace(title) ) )
                     {
                         continue;
                     }
                     siteKeyword.Add(new Keyword()
                     {
-                        Title = str
+                        Title = title
                     });
                 }
-                int item = 1;
+                int index = 1;
                 for (int i = 0; i < siteKeyword.Count; i++)
                 {
                     for (int k = 1; k <= 3; k++)
                     {
                         Keyword keyword = new Keyword();
-                        keyword.Index = item;
+                        keyword.Index = index;
                         keyword.PID = k;
                         keyword.Name = siteKeyword[i].Title;
                         keyword.PC = (new string[] { string.Empty, "百度", "好搜", "搜狗" })[k];
                         list.Add(keyword);
-                        item++;
+                        index++;
                     }
                 }
 
@@ -262,15 +249,15 @@ namespace EvvoTro.Client.UI.Widget
                 }
 
                 double target_grade = 20;
-                double temp1 = target_keyword.Sum(i => i.Number) * 0.5;
-                if (temp1 < target_grade)
-                    target_grade = temp1;
+                double target_points = target_keyword.Sum(i => i.Number) * 0.5;
+                if (target_points < target_grade)
+                    target_grade = target_points;
                 target_grade *= 5;
 
                 double compare_grade = 20;
-                double temp2 = list.Where(m => m.Raking != "暂无排名").Count() * 0.5;
-                if (temp2 < compare_grade)
-                    compare_grade = temp2;
+                double compare_points = list.Where(m => m.Raking != "暂无排名").Count() * 0.5;
+                if (compare_points < compare_grade)
+                    compare_grade = compare_points;
                 compare_grade *= 5;
 
                 MainGd.Dispatcher.BeginInvoke(new Action(() =>
@@ -294,19 +281,19 @@ namespace EvvoTro.Client.UI.Widget
             {
                 string quoted = string.Format("\"{0}\"", target_companyname);
                 string url = "https://www.baidu.com/s?wd=description:" + HttpUtility.UrlEncode(quoted, Encoding.GetEncoding("utf-8")).ToUpper();
-                string text = Seo.BaiduPaoguang(url).Replace("个", "");
+                string target_exposure = Seo.BaiduPaoguang(url).Replace("个", "");
 
                 quoted = string.Format("\"{0}\"", CompanyName);
                 url = "https://www.baidu.com/s?wd=description:" + HttpUtility.UrlEncode(quoted, Encoding.GetEncoding("utf-8")).ToUpper();
-                string text2 = Seo.BaiduPaoguang(url).Replace("个", "");
+                string contrast_exposure = Seo.BaiduPaoguang(url).Replace("个", "");
 
-                int target_grade = GetCaseExposureGrade(text);
-                int compare_grade = GetCaseExposureGrade(text2);
+                int target_grade = GetCaseExposureGrade(target_exposure);
+                int compare_grade = GetCaseExposureGrade(contrast_exposure);
                 List<CasePKModel> pk_list = new List<CasePKModel>();
                 CasePKModel model = new CasePKModel();
                 model.Title = "曝光量";
-                model.TargetResult = text;
-                model.ContrastResult = text2;
+                model.TargetResult = target_exposure;
+                model.ContrastResult = contrast_exposure;
                 pk_list.Add(model);
 
                 MainGd.Dispatcher.BeginInvoke(new Action(() =>
@@ -323,16 +310,16 @@ namespace EvvoTro.Client.UI.Widget
             }
         }
 
-        private void CheckAbili(object obj)
+        private void CheckAlibi(object obj)
         {
             load_thread.Join();
             try
             {
                 string json = WidgetTool.HttpClientGet(ConfigurationManager.AppSettings["Domain"], "api/Widget/GetHonourable");
-                List<BaiduExposureItem> baiduexposureitem2 = Seo.CompanyAlibiBaidu(CompanyName);
+                List<BaiduExposureItem> alibi_items = Seo.CompanyAlibiBaidu(CompanyName);
                 List<EvvoTro_Honourable> honourablelist = JsonConvert.DeserializeObject<List<EvvoTro_Honourable>>(json);
-                int target_grade = 0;
-                var fine_list = (from a in baiduexposureitem2
+                int contrast_stars = 0;
+                var alibi_list = (from a in alibi_items
                                  from b in honourablelist
                                  where (a.Link.Contains(b.WebSite))
                                  select new { a, b }).Select(a => new
@@ -342,35 +329,35 @@ namespace EvvoTro.Client.UI.Widget
                                      a.a.Link,
                                      a.a.Title,
                                      Level = a.b.Level,
-                                     LevelStar = WidgetTool.GetStar(a.b.Level, ref target_grade),
+                                     LevelStar = WidgetTool.GetStar(a.b.Level, ref contrast_stars),
                                      TypeName = a.b.TypeName
                                  }).ToList();
 
                 List<CasePKModel> pk_list = new List<CasePKModel>();
 
-                foreach (BaiduExposureItem item in baiduexposureitem2)
+                foreach (BaiduExposureItem item in alibi_items)
                 {
-                    if (fine_list.Where(i => i.Index == item.Index && i.Type == item.Type).Count() == 0)
+                    if (alibi_list.Where(i => i.Index == item.Index && i.Type == item.Type).Count() == 0)
                     {
                         item.Link = string.IsNullOrEmpty(item.Link) ? this.Url : item.Link;
                         item.Title = string.IsNullOrEmpty(item.Title) ? this.CompanyName : item.Title;
                         string link_substr = item.Link.IndexOf('.') > -1 ? item.Link.Substring(item.Link.IndexOf('.') + 1) : item.Link;
-                        List<EvvoTro_Honourable> list3 = honourablelist.Where(i => i.WebSite.Contains(link_substr)).ToList();
-                        if (list3.Count() > 0)
+                        List<EvvoTro_Honourable> honourable_matches = honourablelist.Where(i => i.WebSite.Contains(link_substr)).ToList();
+                        if (honourable_matches.Count() > 0)
                         {
-                            EvvoTro_Honourable evvotro_Honourable = list3.First();
+                            EvvoTro_Honourable honourable = honourable_matches.First();
                             var temp = new
                             {
                                 item.Type,
                                 item.Index,
                                 item.Link,
                                 item.Title,
-                                Level = evvotro_Honourable.Level,
-                                LevelStar = WidgetTool.GetStar(evvotro_Honourable.Level, ref target_grade),
-                                TypeName = evvotro_Honourable.TypeName
+                                Level = honourable.Level,
+                                LevelStar = WidgetTool.GetStar(honourable.Level, ref contrast_stars),
+                                TypeName = honourable.TypeName
                             };
-                            fine_list.Add(temp);
-                            target_grade += temp.LevelStar;
+                            alibi_list.Add(temp);
+                            contrast_stars += temp.LevelStar;
                         }
                         else
                         {
@@ -384,13 +371,13 @@ namespace EvvoTro.Client.UI.Widget
                                 LevelStar = (item.Link.Contains(this.Url) ? 5 : 0),
                                 TypeName = (item.Link.Contains(this.Url) ? "官网" : "其他")
                             };
-                            fine_list.Add(temp);
-                            target_grade += temp.LevelStar;
+                            alibi_list.Add(temp);
+                            contrast_stars += temp.LevelStar;
                         }
                     }
                 }
 
-                foreach (var item in fine_list.OrderBy(item => item.Index))
+                foreach (var item in alibi_list.OrderBy(item => item.Index))
                 {
                     CasePKModel model = new CasePKModel();
                     model.Title = item.Index.ToString();
@@ -403,12 +390,12 @@ namespace EvvoTro.Client.UI.Widget
                 }
 
                 int compare_grade = 20;
-                if (target_grade < compare_grade)
-                    compare_grade = target_grade;
+                if (contrast_stars < compare_grade)
+                    compare_grade = contrast_stars;
 
-                if (fine_list.Where(i => i.TypeName == "官网").Count() == 0)
+                if (alibi_list.Where(i => i.TypeName == "官网").Count() == 0)
                     compare_grade -= 5;
-                if (fine_list.Where(i => i.TypeName == "百度百科").Count() == 0)
+                if (alibi_list.Where(i => i.TypeName == "百度百科").Count() == 0)
                     compare_grade -= 5;
 
                 compare_grade = compare_grade < 0 ? 0 : compare_grade;

@@ -109,26 +109,26 @@ namespace EvvoTro.Client.UI.Widget
         /// <returns></returns>
         public bool CheckExitsUserDomain(string Url)
         {
-            bool flag = false;
+            bool exists = false;
             var postData = new Dictionary<string, string> { { "url", Url } };
-            var tokenObj = WidgetTool.HttpClientPost_GetJObject(System.Configuration.ConfigurationManager.AppSettings["Domain"], "Widget/ExitsUserDomain", postData);
-            if (tokenObj != null && tokenObj["success"] != null && bool.Parse(tokenObj["success"].ToString()))
+            var response = WidgetTool.HttpClientPost_GetJObject(System.Configuration.ConfigurationManager.AppSettings["Domain"], "Widget/ExitsUserDomain", postData);
+            if (response != null && response["success"] != null && bool.Parse(response["success"].ToString()))
             {
-                flag = true;
-                custXiongZhangHao = tokenObj["custXiongZhangHao"].ToString();
+                exists = true;
+                custXiongZhangHao = response["custXiongZhangHao"].ToString();
             }
             if (Url.IndexOf("vendor-one.example") > -1 || Url.IndexOf("vendor-two.example") > -1)
             {
-                flag = true;
+                exists = true;
                 custXiongZhangHao = "T云营销";
             }
-            return flag;
+            return exists;
         }
         private void CheckInit()
         {
           
             // This runs synchronously before the dispatched work, so IsExistEvvotro and
-            // custXiongZhangHao are set before pThreadMethod starts.
+            // custXiongZhangHao are set before RunCheck starts.
             IsExistEvvotro=CheckExitsUserDomain(Url);
           
             this.MainGd.Dispatcher.BeginInvoke(new Action(() =>
@@ -176,9 +176,7 @@ namespace EvvoTro.Client.UI.Widget
             //初始化列表
             InitItems(1);
             //开始检测
-            System.Threading.ParameterizedThreadStart threadMethod = new System.Threading.ParameterizedThreadStart(this.pThreadMethod);
-            System.Threading.Thread thread = new System.Threading.Thread(threadMethod);
-            thread.Start();
+            new System.Threading.Thread(this.RunCheck).Start();
         }
         private void UpdateItemsSource(int type)
         {
@@ -277,11 +275,11 @@ namespace EvvoTro.Client.UI.Widget
             (this.FindName("DG_List" + type) as DataGrid).Visibility = System.Windows.Visibility.Visible;
             int alert = result_list.Where(i => i.Type == type && i.Result == "无法检测").Count();
             int allcount = result_list.Where(i => i.Type == type).Count();
-            int total = result_list.Where(i => i.Type == type && i.ResultImgUrl == "/images/znpc/arrow-icon-18.png").Count();
+            int failed = result_list.Where(i => i.Type == type && i.ResultImgUrl == "/images/znpc/arrow-icon-18.png").Count();
             int correct = result_list.Where(i => i.Type == type && i.ResultImgUrl == "/images/znpc/arrow-icon-16.png").Count();
             (this.FindName("TB_Allcount" + type) as TextBlock).Text = allcount.ToString();
             (this.FindName("TB_Alert" + type) as TextBlock).Text = alert.ToString();
-            (this.FindName("TB_Error" + type) as TextBlock).Text = (total - alert).ToString();
+            (this.FindName("TB_Error" + type) as TextBlock).Text = (failed - alert).ToString();
             (this.FindName("TB_Sucess" + type) as TextBlock).Text = correct.ToString();
 
         }
@@ -354,7 +352,7 @@ namespace EvvoTro.Client.UI.Widget
         /// The steps run in order on a worker thread: gather the data, append the registration
         /// results, then fill groups 1, 2 and 3 in turn.
         /// </summary>
-        private void pThreadMethod(object obj)
+        private void RunCheck(object obj)
         {
             list = GradeTool.CompanySeoGradeResult(Url, custXiongZhangHao);
             list.AddRange(WidgetTool.LoadBeian(Url));
