@@ -143,7 +143,7 @@ namespace EvvoTro.Client.UI
 
             // The Close command closes the selected tab, not the window.
             CommandBinding cb = new CommandBinding(ApplicationCommands.Close);
-            cb.Executed += new ExecutedRoutedEventHandler(binding_Executed);
+            cb.Executed += new ExecutedRoutedEventHandler(CloseCommand_Executed);
             this.CommandBindings.Add(cb);
 
             Button_Left = TabControlList.Template.FindName("Button_Left", TabControlList) as System.Windows.Controls.Button;
@@ -168,7 +168,7 @@ namespace EvvoTro.Client.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void binding_Executed(object sender, ExecutedRoutedEventArgs e)
+        private void CloseCommand_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             TabControlItemRemove();
         }
@@ -187,15 +187,15 @@ namespace EvvoTro.Client.UI
             if (removeindex>=0)
             {
                 //销毁cef进程
-                var frame = ((TabControlList.Items[removeindex] as TabItem).Content as Frame).Content;//CEF
+                var content = ((TabControlList.Items[removeindex] as TabItem).Content as Frame).Content;//CEF
                 // Disposal of the browser is queued on the dispatcher, so it runs after the tab
                 // has already been removed from Items.
                 Dispatcher.BeginInvoke((Action)(() =>
                 {
-                    if (frame is ChromiumWebBrowser)
+                    if (content is ChromiumWebBrowser)
                     {
-                        ChromiumWebBrowser webBrow = (ChromiumWebBrowser)frame;
-                        webBrow.Dispose();
+                        ChromiumWebBrowser browser = (ChromiumWebBrowser)content;
+                        browser.Dispose();
                     }
                 }));
                 TabControlList.Items.Remove(TabControlList.Items[removeindex]);
@@ -208,7 +208,7 @@ namespace EvvoTro.Client.UI
             }
             else
             {
-                ScrollToHorizontalOffset();
+                ScrollToSelectedTab();
             }
         }
 
@@ -236,12 +236,12 @@ namespace EvvoTro.Client.UI
             double right = PART_HorizontalScrollBar.HorizontalOffset + item_width;
             PART_HorizontalScrollBar.ScrollToHorizontalOffset(right);
             PART_HorizontalScrollBar.UpdateLayout();
-            if (IsHorizontalScrollBarAtButtom() == true) Button_Right.IsEnabled = false;
+            if (IsHorizontalScrollBarAtEnd() == true) Button_Right.IsEnabled = false;
             Button_Left.IsEnabled = true;
         }
 
         /// <summary>
-        /// 删除tab
+        /// 选项卡切换
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -266,7 +266,7 @@ namespace EvvoTro.Client.UI
         /// 滚动条是否在末尾
         /// </summary>
         /// <returns>bool</returns>
-        private bool IsHorizontalScrollBarAtButtom()
+        private bool IsHorizontalScrollBarAtEnd()
         {
             // The end test allows half a unit of rounding. An offset of 0 always counts as not at
             // the end, even if everything fits in view.
@@ -295,7 +295,7 @@ namespace EvvoTro.Client.UI
         /// <summary>
         /// 滑动到指定的Tab位置
         /// </summary>
-        private void ScrollToHorizontalOffset()
+        private void ScrollToSelectedTab()
         {
             // The header is treated as showing eight tabs, indexes 0 to 7. For example, with index
             // 10 selected the offset is 99.5 * 3 = 298.5.
@@ -361,28 +361,26 @@ namespace EvvoTro.Client.UI
 
             this.Activate();
             this.WindowState = WindowState.Normal;
-            double itemWidth = 0;//全选项卡宽度
             int index = TabControlList.SelectedIndex;
-            TabItem tabitem = null;//已存在的选项卡
+            TabItem existingTab = null;//已存在的选项卡
             int i = 0;
             // The title is the identity of a tab. A tab whose label text equals it is reselected
             // instead of being added again.
-            string id = ((btn.Parent as System.Windows.Controls.StackPanel).Tag).ToString();
+            string title = ((btn.Parent as System.Windows.Controls.StackPanel).Tag).ToString();
             foreach (TabItem item in TabControlList.Items)
             {
                 item.SetResourceReference(StyleProperty, "TabItemStyle");
                 Panel.SetZIndex(item, 0);
                 string itemName = (item.Header as System.Windows.Controls.Label).Content.ToString();
-                if (itemName == id)
+                if (itemName == title)
                 {
-                    tabitem = item;
+                    existingTab = item;
                     if (i != index) TabControlList.SelectedIndex = i;
                     Panel.SetZIndex(item, 1);
                 }
                 i++;
-                itemWidth = itemWidth + item.ActualWidth;
             }
-            if (tabitem != null)
+            if (existingTab != null)
             {
                 // Worked example: with offset 199, left is about 2, max is 199 - 796 = -597, and
                 // selectedLeft for index 9 is 199. Then neither of the first two branches applies
@@ -393,11 +391,11 @@ namespace EvvoTro.Client.UI
                 double offsetLeft = PART_HorizontalScrollBar.ContentHorizontalOffset;
                 if ((offsetLeft > selectedLeft) && selectedLeft <= max)
                 {
-                    ScrollToHorizontalOffset();
+                    ScrollToSelectedTab();
                 }
                 else if ((TabControlList.SelectedIndex - 7) > left)
                 {
-                    ScrollToHorizontalOffset();
+                    ScrollToSelectedTab();
                 }
                 else
                 {
@@ -411,7 +409,7 @@ namespace EvvoTro.Client.UI
                     Name = btn.Name
                 };
                 System.Windows.Controls.Label lable = new System.Windows.Controls.Label();
-                lable.Content = id;
+                lable.Content = title;
                 lable.SetResourceReference(StyleProperty, "TabItemHead");
                 lable.MouseDoubleClick += Label_MouseDoubleClick;
                 tabItem.Header = lable;
@@ -434,7 +432,7 @@ namespace EvvoTro.Client.UI
                 {
                     #region  测评小工具
 
-                    if (id == "测评小工具")
+                    if (title == "测评小工具")
                     {
                         #region 窗体容器
                         //初始化页面容器
@@ -469,7 +467,7 @@ namespace EvvoTro.Client.UI
                 tabItem.Content = MyContentFrame;
                 TabControlList.Items.Add(tabItem);
                 TabControlList.SelectedIndex = TabControlList.Items.Count - 1;
-                ScrollToHorizontalOffset();
+                ScrollToSelectedTab();
             }
         }
 
@@ -489,27 +487,27 @@ namespace EvvoTro.Client.UI
                 string tag = tabItem.Tag.ToString();
                 if(tag.Contains(".xaml"))
                 {
-                    var win2 = new Window1();
-                    win2.WindowStartupLocation = WindowStartupLocation.Manual;
-                    win2.userid = this.userid;
-                    win2.Left = this.Left;
-                    win2.Top = this.Top+35;
-                    win2.Frame_Main.Source = new Uri(tag, UriKind.Relative);
-                    win2.Show();
+                    var window = new Window1();
+                    window.WindowStartupLocation = WindowStartupLocation.Manual;
+                    window.userid = this.userid;
+                    window.Left = this.Left;
+                    window.Top = this.Top+35;
+                    window.Frame_Main.Source = new Uri(tag, UriKind.Relative);
+                    window.Show();
                 }
                 else
                 {
                     string clienturl = ClientUrl(tag);
                     // The window title comes from page_list when the URL is listed there.
                     // Otherwise the tab's label text is used.
-                    var PageModel = CommonTool.page_list.FirstOrDefault(item => item.PageUrl == tag);
-                    string title = PageModel == null ? label.Content.ToString() : PageModel.Title;
-                    Home win2 = new Home(clienturl, title);
-                    win2.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                    win2.WindowStartupLocation = WindowStartupLocation.Manual;
-                    win2.Left = this.Left;
-                    win2.Top = this.Top + 40;
-                    win2.Show();
+                    var page = CommonTool.page_list.FirstOrDefault(item => item.PageUrl == tag);
+                    string title = page == null ? label.Content.ToString() : page.Title;
+                    Home window = new Home(clienturl, title);
+                    window.WindowStartupLocation = WindowStartupLocation.CenterOwner;
+                    window.WindowStartupLocation = WindowStartupLocation.Manual;
+                    window.Left = this.Left;
+                    window.Top = this.Top + 40;
+                    window.Show();
                 }
                 TabControlList.Items.Remove(tabItem);
                 ((tabItem.Content as Frame).Content as ChromiumWebBrowser)?.Dispose();
@@ -521,32 +519,32 @@ namespace EvvoTro.Client.UI
         /// 跳转网页
         /// </summary>
         /// <param name="tag">链接</param>
-        private void OpenClientUrl(string tag, Frame Frame)
+        private void OpenClientUrl(string tag, Frame frame)
         {
             string clienturl = ClientUrl(tag);
-            if(Frame==null)
+            if(frame==null)
             {
-                Home win2 = new Home(clienturl);
-                win2.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                win2.WindowStartupLocation = WindowStartupLocation.Manual;
-                win2.Left = this.Left;
-                win2.Top = this.Top + 40;
-                win2.Show();
+                Home window = new Home(clienturl);
+                window.WindowStartupLocation = WindowStartupLocation.CenterOwner;
+                window.WindowStartupLocation = WindowStartupLocation.Manual;
+                window.Left = this.Left;
+                window.Top = this.Top + 40;
+                window.Show();
             }
             else
             {
                 // The webView field holds only the most recently created browser. Browsers in
                 // other tabs are reached through their frame's content.
                 webView = new ChromiumWebBrowser();
-                Frame.Background = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#FFFFFF"));
-                Frame.Content = webView;
+                frame.Background = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#FFFFFF"));
+                frame.Content = webView;
                 LoadingTime.Load = DateTime.Now;
                 webView.Address = clienturl;
-                Frame.Tag = clienturl;
+                frame.Tag = clienturl;
                 webView.MenuHandler = new Handlers.MenuHandler();
                 // Exposes a control object to page script as CefJS, bound to this window and this
                 // frame.
-                webView.RegisterJsObject("CefJS", new CefWindow.MinWindowControl(this, Frame), true);
+                webView.RegisterJsObject("CefJS", new CefWindow.MinWindowControl(this, frame), true);
             }
         }
         #endregion

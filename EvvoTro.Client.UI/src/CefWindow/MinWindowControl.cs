@@ -195,7 +195,7 @@ namespace EvvoTro.Client.UI.CefWindow
             XmlSerializer serializer = new XmlSerializer(typeof(KeywordSource));
             using (StreamReader fs = new StreamReader(System.AppDomain.CurrentDomain.BaseDirectory + "KeywordSource.xml"))
             {
-                keywordSource = (KeywordSource)serializer.Deserialize(fs) as KeywordSource;
+                keywordSource = (KeywordSource)serializer.Deserialize(fs);
                 foreach (var item in keywordSource.SearchKeywords)
                 {
                     if (keywords.Length < 50)
@@ -221,7 +221,7 @@ namespace EvvoTro.Client.UI.CefWindow
             XmlSerializer serializer = new XmlSerializer(typeof(KeywordSource));
             using (StreamReader fs = new StreamReader(System.AppDomain.CurrentDomain.BaseDirectory + "KeywordSource.xml"))
             {
-                keywordSource = (KeywordSource)serializer.Deserialize(fs) as KeywordSource;
+                keywordSource = (KeywordSource)serializer.Deserialize(fs);
                 return JsonConvert.SerializeObject(keywordSource.SearchKeywords.Select(i => i.Value));
             }
         }
@@ -232,7 +232,7 @@ namespace EvvoTro.Client.UI.CefWindow
             XmlSerializer serializer = new XmlSerializer(typeof(KeywordSource));
             using (StreamReader fs = new StreamReader(System.AppDomain.CurrentDomain.BaseDirectory + "KeywordSource.xml"))
             {
-                keywordSource = (KeywordSource)serializer.Deserialize(fs) as KeywordSource;
+                keywordSource = (KeywordSource)serializer.Deserialize(fs);
                 return JsonConvert.SerializeObject(keywordSource.SelectedCitys.Select(i => new { ID = i.Value }));
             }
         }
@@ -243,7 +243,7 @@ namespace EvvoTro.Client.UI.CefWindow
             XmlSerializer serializer = new XmlSerializer(typeof(KeywordSource));
             using (StreamReader fs = new StreamReader(System.AppDomain.CurrentDomain.BaseDirectory + "KeywordSource.xml"))
             {
-                keywordSource = (KeywordSource)serializer.Deserialize(fs) as KeywordSource;
+                keywordSource = (KeywordSource)serializer.Deserialize(fs);
                 foreach (var item in keywordSource.SearchKeywords)
                 {
                     if (item.Value == value)
@@ -271,7 +271,7 @@ namespace EvvoTro.Client.UI.CefWindow
             XmlSerializer serializer = new XmlSerializer(typeof(KeywordSource));
             using (StreamReader fs = new StreamReader(System.AppDomain.CurrentDomain.BaseDirectory + "KeywordSource.xml"))
             {
-                keywordSource = (KeywordSource)serializer.Deserialize(fs) as KeywordSource;
+                keywordSource = (KeywordSource)serializer.Deserialize(fs);
                 keywordSource.KeywordsSelected = value;
             }
             using (StreamWriter fs = new StreamWriter(System.AppDomain.CurrentDomain.BaseDirectory + "KeywordSource.xml"))
@@ -288,25 +288,25 @@ namespace EvvoTro.Client.UI.CefWindow
                 XmlSerializer serializer = new XmlSerializer(typeof(KeywordSource));
                 using (StreamReader fs = new StreamReader(System.AppDomain.CurrentDomain.BaseDirectory + "KeywordSource.xml"))
                 {
-                    keywordSource = (KeywordSource)serializer.Deserialize(fs) as KeywordSource;
+                    keywordSource = (KeywordSource)serializer.Deserialize(fs);
                     keywordSource.CitysSelected = value;
                     JArray jArray = JArray.Parse(value);
                     foreach (var item in jArray)
                     {
                         if (Convert.ToBoolean(item["selected"]))
                         {
-                            var zfsn = item["ID"].ToString();
-                            foreach (var item1 in keywordSource.SelectedCitys)
+                            var cityId = item["ID"].ToString();
+                            foreach (var savedCity in keywordSource.SelectedCitys)
                             {
-                                if (item1.Value == zfsn)
+                                if (savedCity.Value == cityId)
                                 {
-                                    keywordSource.SelectedCitys.Remove(item1);
+                                    keywordSource.SelectedCitys.Remove(savedCity);
                                     break;
                                 }
                             }
                             keywordSource.SelectedCitys.Insert(0, new SelectedCity()
                             {
-                                Value = zfsn
+                                Value = cityId
                             });
                             if (keywordSource.SelectedCitys.Count > 6)
                             {
@@ -333,7 +333,7 @@ namespace EvvoTro.Client.UI.CefWindow
             XmlSerializer serializer = new XmlSerializer(typeof(KeywordSource));
             using (StreamReader fs = new StreamReader(System.AppDomain.CurrentDomain.BaseDirectory + "KeywordSource.xml"))
             {
-                keywordSource = (KeywordSource)serializer.Deserialize(fs) as KeywordSource;
+                keywordSource = (KeywordSource)serializer.Deserialize(fs);
             }
             return keywordSource.KeywordsSelected;
         }
@@ -344,7 +344,7 @@ namespace EvvoTro.Client.UI.CefWindow
             XmlSerializer serializer = new XmlSerializer(typeof(KeywordSource));
             using (StreamReader fs = new StreamReader(System.AppDomain.CurrentDomain.BaseDirectory + "KeywordSource.xml"))
             {
-                keywordSource = (KeywordSource)serializer.Deserialize(fs) as KeywordSource;
+                keywordSource = (KeywordSource)serializer.Deserialize(fs);
             }
             return keywordSource.CitysSelected;
         }
@@ -440,7 +440,7 @@ namespace EvvoTro.Client.UI.CefWindow
         }
 
         /// <summary>
-        /// 查询验证码解析进度
+        /// 显示验证码解析进度
         /// </summary>
         /// <param name="progress"></param>
         /// <param name="message"></param>
@@ -538,8 +538,8 @@ namespace EvvoTro.Client.UI.CefWindow
         }
         public bool getMobileCaptcha()
         {
-            var BusinessCaptcha = XmlHelper.GetXmlValue(xmlPath, "MobileCaptcha");
-            return string.IsNullOrWhiteSpace(BusinessCaptcha) ? false : Convert.ToBoolean(BusinessCaptcha);
+            var MobileCaptcha = XmlHelper.GetXmlValue(xmlPath, "MobileCaptcha");
+            return string.IsNullOrWhiteSpace(MobileCaptcha) ? false : Convert.ToBoolean(MobileCaptcha);
         }
 
         public void openVideoPlayer(String MediaUrl, String MediaTitle)
