@@ -32,12 +32,12 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
         /// Physical core total summed over all Win32_Processor instances by CpuInfo; MemoryInfo
         /// reads it to pick the level, so CpuInfo must run first.
         /// </summary>
-        public int nhcount = 0;
+        public int coreCount = 0;
         /// <summary>
         /// Logical processor total summed by CpuInfo; MemoryInfo relies on it being filled first,
-        /// like nhcount.
+        /// like coreCount.
         /// </summary>
-        public int ljcount = 0;
+        public int logicalProcessorCount = 0;
         /// <summary>
         /// 获取系统物理信息
         /// </summary>
@@ -129,46 +129,46 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
                 }
                 // cpu数量
                 int cpuSocket = 0;
-                ManagementObjectCollection wmio = (new ManagementObjectSearcher("Select * from Win32_ComputerSystem")).Get();
-                foreach (ManagementObject wmic in wmio)
+                ManagementObjectCollection computerSystems = (new ManagementObjectSearcher("Select * from Win32_ComputerSystem")).Get();
+                foreach (ManagementObject computerSystem in computerSystems)
                 {
                     // Counted for a total, but the result is not shown and not used.
-                    cpuSocket += int.Parse(wmic["NumberOfProcessors"].ToString());
+                    cpuSocket += int.Parse(computerSystem["NumberOfProcessors"].ToString());
                 }
 
                 // cpu核数量  
-                ManagementObjectCollection NumberOfCores = (new ManagementObjectSearcher("Select * from Win32_Processor")).Get();
-                foreach (ManagementObject core in NumberOfCores)
+                ManagementObjectCollection processors = (new ManagementObjectSearcher("Select * from Win32_Processor")).Get();
+                foreach (ManagementObject processor in processors)
                 {
                     // Each call adds to the field without resetting it, so a second run on the
                     // same window would double the total.
-                    nhcount += int.Parse(core["NumberOfCores"].ToString());
+                    coreCount += int.Parse(processor["NumberOfCores"].ToString());
                 }
                 CPUCount.Dispatcher.Invoke(new Action(() =>
                 {
-                    CPUCount.Text = "内核数量：" + nhcount;
+                    CPUCount.Text = "内核数量：" + coreCount;
                 }));
 
                 // cpu总线程数
                 ManagementObjectCollection mcNumCPU = (new ManagementObjectSearcher("Select * from Win32_ComputerSystem")).Get();
                 foreach (ManagementObject mNumCPU in mcNumCPU)
                 {
-                    ljcount += int.Parse(mNumCPU["NumberOfLogicalProcessors"].ToString());
+                    logicalProcessorCount += int.Parse(mNumCPU["NumberOfLogicalProcessors"].ToString());
                 }
-                CPUljCount.Dispatcher.Invoke(new Action(() =>
+                CPULogicalCount.Dispatcher.Invoke(new Action(() =>
                 {
-                    CPUljCount.Text = "逻辑处理器：" + ljcount;
+                    CPULogicalCount.Text = "逻辑处理器：" + logicalProcessorCount;
                 }));
 
                 CPUResult.Dispatcher.Invoke(new Action(() =>
                 {
                     // 8 or more logical processors rates best and 4 to 7 meets the standard. Below
                     // 4 the text turns red.
-                    if (ljcount >= 8)
+                    if (logicalProcessorCount >= 8)
                     {
                         CPUResult.Text = "评定结果：你电脑CPU很棒，运行T云毫无压力";
                     }
-                    else if (ljcount >= 4)
+                    else if (logicalProcessorCount >= 4)
                     {
                         CPUResult.Text = "评定结果：您电脑CPU达到T云运行标准";
                     }
@@ -185,18 +185,18 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
                 {
                     CPUModel.Text = CPUModel.Text.Replace("检测中...", "检测失败");
                     CPUCount.Text = CPUCount.Text.Replace("检测中...", "检测失败");
-                    CPUljCount.Text = CPUljCount.Text.Replace("检测中...", "检测失败");
+                    CPULogicalCount.Text = CPULogicalCount.Text.Replace("检测中...", "检测失败");
                     CPUResult.Text = CPUResult.Text.Replace("评定中...", "检测失败");
                     CPUModel.Foreground = new SolidColorBrush(Colors.Red);
                     CPUCount.Foreground = new SolidColorBrush(Colors.Red);
-                    CPUljCount.Foreground = new SolidColorBrush(Colors.Red);
+                    CPULogicalCount.Foreground = new SolidColorBrush(Colors.Red);
                     CPUResult.Foreground = new SolidColorBrush(Colors.Red);
                 }));
             }
         }
         /// <summary>
-        /// Must run after CpuInfo because the level rules read nhcount and ljcount. Memory is
-        /// reported in GiB, e.g. 8589934592 bytes / 1024^3 = 8.00 GB.
+        /// Must run after CpuInfo because the level rules read coreCount and logicalProcessorCount.
+        /// Memory is reported in GiB, e.g. 8589934592 bytes / 1024^3 = 8.00 GB.
         /// </summary>
         public void MemoryInfo()
         {
@@ -204,12 +204,9 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
             {
                 PerformanceCounter oPerfCPU = new PerformanceCounter("Processor", "% Idle Time", "_Total");
 
-                ulong m_totalPhysMemory = ci.TotalPhysicalMemory;
-                ulong m_availablePhysMemory = ci.AvailablePhysicalMemory;
                 // The file is read here, off the UI thread, so that the level can be saved after
                 // the recommendation only when none is stored yet.
                 bool levelEmpty = string.IsNullOrEmpty(XmlHelper.GetXmlValue(xmlPath, "level"));
-                bool AutoKeywordUpdateEmpty = string.IsNullOrEmpty(XmlHelper.GetXmlValue(xmlPath, "AutoKeywordUpdate"));
                 Dispatcher.Invoke(new Action(() =>
                 {
                     TotalPhysicalMemory.Text = "系统物理内存：" + ((ci.TotalPhysicalMemory * 1.0) / 1024 / 1024 / 1024).ToString("f2") + " GB";
@@ -221,19 +218,19 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
                     // example, 8 logical processors with 16 GB gives 5; 4 cores, 4 logical and 8
                     // GB gives 4; 2 cores with 4 GB gives 2. Anything that matches no rule keeps
                     // the default of 1.
-                    if (ljcount >= 8 && (ci.TotalPhysicalMemory * 1.0) / 1024 / 1024 / 1024 > 7)
+                    if (logicalProcessorCount >= 8 && (ci.TotalPhysicalMemory * 1.0) / 1024 / 1024 / 1024 > 7)
                     {
                         LevelRecommended = 5;
                     }
-                    else if (nhcount >= 4 && ljcount >= 4 && (ci.TotalPhysicalMemory * 1.0) / 1024 / 1024 / 1024 > 7)
+                    else if (coreCount >= 4 && logicalProcessorCount >= 4 && (ci.TotalPhysicalMemory * 1.0) / 1024 / 1024 / 1024 > 7)
                     {
                         LevelRecommended = 4;
                     }
-                    else if (nhcount >= 4 && ljcount >= 4 && (ci.TotalPhysicalMemory * 1.0) / 1024 / 1024 / 1024 > 3)
+                    else if (coreCount >= 4 && logicalProcessorCount >= 4 && (ci.TotalPhysicalMemory * 1.0) / 1024 / 1024 / 1024 > 3)
                     {
                         LevelRecommended = 3;
                     }
-                    else if (nhcount < 4 && (ci.TotalPhysicalMemory * 1.0) / 1024 / 1024 / 1024 > 3)
+                    else if (coreCount < 4 && (ci.TotalPhysicalMemory * 1.0) / 1024 / 1024 / 1024 > 3)
                     {
                         LevelRecommended = 2;
                     }
@@ -273,7 +270,7 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
                     XmlHelper.SetXmlValue(xmlPath, "level", LevelRecommended.ToString());
                     Dispatcher.Invoke(new Action(() =>
                     {
-                        slColorR.Value = LevelRecommended;
+                        slLevel.Value = LevelRecommended;
                     }));
                 }
             }
@@ -290,15 +287,15 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
                 }));
             }
         }
-        public void InterInfo()
+        public void IspInfo()
         {
             try
             {
                 System.Net.WebClient webClientObj = new System.Net.WebClient();
                 webClientObj.Encoding = System.Text.Encoding.Default;
                 // The provider name is cut from between the first <center> and </center> in the
-                // page. If either tag is missing, Substring throws and the row shows "检测失败".
-                string url = string.Format("http://1212.ip138.com/ic.asp");
+                // page. If </center> is missing, Substring throws and the row shows "检测失败".
+                string url = "http://1212.ip138.com/ic.asp";
                 string str = webClientObj.DownloadString(url);
                 str = str.Substring(str.IndexOf("<center>") + 8, str.IndexOf("</center>") - 8 - str.IndexOf("<center>"));
                 webClientObj.Dispose();
@@ -414,7 +411,7 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
         {
             CpuInfo();
             MemoryInfo();
-            InterInfo();
+            IspInfo();
             NetworkDelay();
             timeResult.Dispatcher.Invoke(new Action(() =>
             {
@@ -422,10 +419,10 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
                 {
                     // When the server time is missing, .Value on null throws, and the catch below
                     // shows "检测失败".
-                    DateTime data = DataStandardTime().Value;
+                    DateTime serverTime = DataStandardTime().Value;
                     // The clock is flagged when it is more than 10 minutes off either way, e.g. a
                     // server time of 12:00 against a local 12:11.
-                    if (data.AddMinutes(10) < DateTime.Now || data.AddMinutes(-10) > DateTime.Now)
+                    if (serverTime.AddMinutes(10) < DateTime.Now || serverTime.AddMinutes(-10) > DateTime.Now)
                     {
                         timeResult.Text = "误差>10分钟，可能影响T云使用，请校准";
                         timeResult.Foreground = new SolidColorBrush(Colors.Red);
@@ -444,7 +441,7 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
             }));
         }
 
-        private void slColorR_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        private void slLevel_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             Slider slider = sender as Slider;
             // The slider snaps to whole ticks from 1 to 5, so the rounded value is always a level
@@ -461,24 +458,22 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
         {
             // The checks run on a background thread, so the slow WMI, HTTP and ping calls do not
             // block the window.
-            ParameterizedThreadStart threadStar = new ParameterizedThreadStart(SysInfo);
-            Thread t = new Thread(threadStar);
-            t.Start(null);
+            new Thread(SysInfo).Start(null);
 
             try
             {
                 // A missing or non-numeric level falls back to 1. MemoryInfo may later replace it
                 // with the recommendation.
-                slColorR.Value = Convert.ToInt32(XmlHelper.GetXmlValue(xmlPath, "level"));
+                slLevel.Value = Convert.ToInt32(XmlHelper.GetXmlValue(xmlPath, "level"));
             }
             catch
             {
-                slColorR.Value = 1;
+                slLevel.Value = 1;
             }
             // handledEventsToo is true because Slider marks the mouse-up as handled, so a plain
             // handler might not see it. The XAML also attaches the same handler, so a single
             // release may save the level twice.
-            slColorR.AddHandler(Slider.MouseLeftButtonUpEvent, new MouseButtonEventHandler(slColorR_MouseLeftButtonUp), true);
+            slLevel.AddHandler(Slider.MouseLeftButtonUpEvent, new MouseButtonEventHandler(slLevel_MouseLeftButtonUp), true);
 
         }
 

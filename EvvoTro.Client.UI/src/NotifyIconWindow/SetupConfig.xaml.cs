@@ -33,7 +33,7 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
             // HorizontalAlignment to decide which way to toggle, with Right meaning ON.
             Button AutoKeywordUpdateButton = bdAutoKeywordUpdate.Child as Button;
 
-            Button AutoCheckUpdateButten = bdAutoCheckUpdate.Child as Button;
+            Button AutoCheckUpdateButton = bdAutoCheckUpdate.Child as Button;
 
 
             // 如果没有此值，d第一次使用，默认打开
@@ -64,13 +64,13 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
             if (AutoCheckUpdate == "ON" || string.IsNullOrEmpty(AutoCheckUpdate))
             {
                 AutoCheckUpdate = "ON";
-                AutoCheckUpdateButten.HorizontalAlignment = HorizontalAlignment.Right;
+                AutoCheckUpdateButton.HorizontalAlignment = HorizontalAlignment.Right;
                 bdAutoCheckUpdate.Style = this.FindResource("ThemeBorder") as Style;
             }
             else
             {
                 AutoCheckUpdate = "OFF";
-                AutoCheckUpdateButten.HorizontalAlignment = HorizontalAlignment.Left;
+                AutoCheckUpdateButton.HorizontalAlignment = HorizontalAlignment.Left;
                 bdAutoCheckUpdate.Style = this.FindResource("GrayBorder") as Style;
             }
 
@@ -78,19 +78,19 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
             // 获取配置几档
             try
             {
-                slColorR.Value = Convert.ToInt32(XmlHelper.GetXmlValue(xmlPath, "level"));
+                slLevel.Value = Convert.ToInt32(XmlHelper.GetXmlValue(xmlPath, "level"));
             }
             catch
             {
-                slColorR.Value = 1;
+                slLevel.Value = 1;
             }
             // handledEventsToo so that the save still runs after Slider handles the mouse-up. The
             // XAML attachment means it may run twice.
-            slColorR.AddHandler(Slider.MouseLeftButtonUpEvent, new MouseButtonEventHandler(slColorR_MouseLeftButtonUp), true);
+            slLevel.AddHandler(Slider.MouseLeftButtonUpEvent, new MouseButtonEventHandler(slLevel_MouseLeftButtonUp), true);
 
         }
 
-        private void slColorR_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        private void slLevel_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             Slider slider = sender as Slider;
             XmlHelper.SetXmlValue(xmlPath, "level", Convert.ToInt32(slider.Value).ToString());
@@ -100,7 +100,7 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
         /// Attached to the Border's PreviewMouseLeftButtonDown, so sender is the Border. The new
         /// state is saved right away on each press.
         /// </summary>
-        private void btnAutoKeywordUpdate_Click(object sender, RoutedEventArgs e)
+        private void bdAutoKeywordUpdate_PreviewMouseLeftButtonDown(object sender, RoutedEventArgs e)
         {
             Border border = sender as Border;
 
@@ -121,7 +121,7 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
             XmlHelper.SetXmlValue(xmlPath, "AutoKeywordUpdate", status);
         }
 
-        private void btnAutoCheckUpdate_Click(object sender, RoutedEventArgs e)
+        private void bdAutoCheckUpdate_PreviewMouseLeftButtonDown(object sender, RoutedEventArgs e)
         {
 
             Border border = sender as Border;
@@ -149,7 +149,7 @@ namespace EvvoTro.Client.UI.NotifyIconWindow
             this.Close();
         }
 
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void btnCheckSysConfig_Click(object sender, RoutedEventArgs e)
         {
             // Only one check window is kept. An open one is brought forward instead of starting a
             // second set of checks.
