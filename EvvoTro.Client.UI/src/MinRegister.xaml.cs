@@ -82,7 +82,7 @@ namespace EvvoTro.Client.UI
                 // the window size is already in device-independent units. For example, width
                 // 1920, factor 1.25 and login width 400 give 1536 - 400 - 100 = 1036.
                 login.Left = width / CommonTool.getDpi() - login.Width - 100;
-                login.Top = (height / CommonTool.getDpi() - login.Height) / 2; ;
+                login.Top = (height / CommonTool.getDpi() - login.Height) / 2;
 
             }
             login.Show();
@@ -125,10 +125,10 @@ namespace EvvoTro.Client.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void cbClass0_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void cbClass_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // All three category combo boxes share this handler in the XAML.
-            register.cbClass0_SelectionChanged(sender, e);
+            register.cbClass_SelectionChanged(sender, e);
         }
 
         #endregion

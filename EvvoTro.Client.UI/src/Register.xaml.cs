@@ -84,9 +84,9 @@ namespace EvvoTro.Client.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void cbClass0_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void cbClass_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            register.cbClass0_SelectionChanged(sender, e);
+            register.cbClass_SelectionChanged(sender, e);
         }
 
         #endregion

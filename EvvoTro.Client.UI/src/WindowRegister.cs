@@ -72,7 +72,7 @@ namespace EvvoTro.Client.UI
         /// <summary>
         /// 行业选择：填充下一级，清空再下一级
         /// </summary>
-        public void cbClass0_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        public void cbClass_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             int level = Array.IndexOf(classes, sender);
             for (int i = level + 1; i < classes.Length; i++)

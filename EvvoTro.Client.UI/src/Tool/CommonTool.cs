@@ -229,7 +229,7 @@ namespace EvvoTro.Client.UI.Tool
             loginUser = null;
             Ticket = null;
             page_list = new List<EvvoTro_User_Page>();
-            Window login = XmlHelper.GetXmlValue(xmlPath, "WindowType") == "Max" ? (Window)new Login() : new MinLogin();
+            Window login = XmlHelper.GetXmlValue(xmlPath, "WindowType") == "Max" ? new Login() : new MinLogin();
             login.Show();
             foreach (Window window in Application.Current.Windows.Cast<Window>().Where(w => w != login).ToList())
             {
